@@ -1,0 +1,273 @@
+using System;
+
+namespace solsaLia.eRules
+{
+    /// <summary>
+    /// Static rule tables keyed by company type. Every lookup has a fallback, so a company type
+    /// missing from a switch still gets a value instead of an error.
+    /// </summary>
+    public class solsaLiaRules
+    {
+        /// <summary>
+        /// Work units come from productivity divided by the company's production ratio and then by
+        /// its customization points.
+        /// </summary>
+        public static double getWorkProducedUnit(solsaLia.eObj.company c, solsaLia.eObj.employee e, int productivity)
+        {
+            // Divides left to right: productivity / production_ratio, then that result /
+            // customized_point. Example: 600 / 2 / 3 = 100.
+            double workingUnits = productivity / c.production_ratio / c.customized_point;
+            //take round
+            workingUnits = Math.Round(workingUnits);
+
+            return workingUnits;
+        }
+
+        /// <summary>
+        /// Output multiplier per company type. Bauxite_MineCorp is the only one below 1 (0.3).
+        /// Motor_shop and the two factories are far higher (25 and 115).
+        /// </summary>
+        public static double getProductModifier(solsaLia.eObj.company_type_enum company_type)
+        {
+            double modifier = 0;
+            switch (company_type)
+            {
+                case solsaLia.eObj.company_type_enum.Grain_Farm:
+                    modifier = 2;
+                    break;
+                case solsaLia.eObj.company_type_enum.Cattle_Ranch:
+                    modifier = 2;
+                    break;
+                case solsaLia.eObj.company_type_enum.Orchard:
+                    modifier = 2;
+                    break;
+                case solsaLia.eObj.company_type_enum.Probing:
+                    modifier = 2;
+                    break;
+                case solsaLia.eObj.company_type_enum.Bauxite_MineCorp:
+                    modifier = 0.3;
+                    break;
+                case solsaLia.eObj.company_type_enum.Logging_camp:
+                    modifier = 2;
+                    break;
+                case solsaLia.eObj.company_type_enum.Ironmore_Mine:
+                    modifier = 2;
+                    break;
+                case solsaLia.eObj.company_type_enum.Motor_shop:
+                    modifier = 25;
+                    break;
+                case solsaLia.eObj.company_type_enum.Motor_factory:
+                    modifier = 115;
+                    break;
+                case solsaLia.eObj.company_type_enum.Bridge_factory:
+                    modifier = 115;
+                    break;
+                // Any company type not listed gets the same multiplier as the farms and mines, 2.
+                default:
+                    modifier = 2;
+                    break;
+            }
+            return modifier;
+        }
+
+        /// <summary>
+        /// True only for Grain_Farm, Cattle_Ranch, Orchard and Probing. Every other type, including
+        /// any added later, returns false.
+        /// </summary>
+        public static bool isMaterialCompanyType(solsaLia.eObj.company_type_enum company_type)
+        {
+            bool flag = false;
+            switch (company_type)
+            {
+                case solsaLia.eObj.company_type_enum.Grain_Farm:
+                    flag = true;
+                    break;
+                case solsaLia.eObj.company_type_enum.Cattle_Ranch:
+                    flag = true;
+                    break;
+                case solsaLia.eObj.company_type_enum.Orchard:
+                    flag = true;
+                    break;
+                case solsaLia.eObj.company_type_enum.Probing:
+                    flag = true;
+                    break;
+                default: break;
+
+            }
+            return flag;
+        }
+
+        /// <summary>
+        /// Raw material handled by a company type. Types not listed, and Bauxite_MineCorp, get the
+        /// enum value 0.
+        /// </summary>
+        public static solsaLia.eObj.material_type_enum getCompanyRawType(solsaLia.eObj.company_type_enum company_type)
+        {
+            solsaLia.eObj.material_type_enum mcompany_type = 0;
+            switch (company_type)
+            {
+                case solsaLia.eObj.company_type_enum.Bauxite_MineCorp:
+                    mcompany_type = 0;
+                    break;
+                case solsaLia.eObj.company_type_enum.Logging_camp:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Wood;
+                    break;
+                case solsaLia.eObj.company_type_enum.Ironmore_Mine:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Iron_Ore;
+                    break;
+                case solsaLia.eObj.company_type_enum.Motor_shop:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Machine;
+                    break;
+                case solsaLia.eObj.company_type_enum.Motor_factory:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Machine;
+                    break;
+                case solsaLia.eObj.company_type_enum.Bridge_factory:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Machine;
+                    break;
+                default: break;
+            }
+
+            return mcompany_type;
+        }
+
+        /// <summary>
+        /// Industry numbers are fixed per type and are not in enum order. Unlisted types return 0.
+        /// </summary>
+        public static int getIndustryId(solsaLia.eObj.company_type_enum company_type)
+        {
+            switch (company_type)
+            {
+                case solsaLia.eObj.company_type_enum.Grain_Farm:
+                    return 10;
+
+                case solsaLia.eObj.company_type_enum.Cattle_Ranch:
+                    return 11;
+
+                case solsaLia.eObj.company_type_enum.Orchard:
+                    return 14;
+
+                case solsaLia.eObj.company_type_enum.Probing:
+                    return 13;
+
+                case solsaLia.eObj.company_type_enum.Bauxite_MineCorp:
+                    return 1;
+
+                case solsaLia.eObj.company_type_enum.Logging_camp:
+                    return 2;
+
+                case solsaLia.eObj.company_type_enum.Ironmore_Mine:
+                    return 15;
+
+                case solsaLia.eObj.company_type_enum.Motor_shop:
+                    return 3;
+
+                case solsaLia.eObj.company_type_enum.Motor_factory:
+                    return 5;
+
+                case solsaLia.eObj.company_type_enum.Bridge_factory:
+                    return 4;
+
+                default:
+                    return 0;
+            }
+        }
+
+
+        /// <summary>
+        /// Material use grows with customization points. Only exact matches pick a tier. Any other
+        /// value, including 0, negative or in-between points, falls through to the last return of
+        /// that type's branch.
+        /// </summary>
+        public static int getMaterialUse(solsaLia.eObj.company_type_enum company_type, int custom_points)
+        {
+            // Bauxite_MineCorp uses 0.3 units per point (20 -> 6, 80 -> 24), in steps of 20. This
+            // matches its 0.3 product modifier.
+            if (company_type == solsaLia.eObj.company_type_enum.Bauxite_MineCorp)
+            {
+                if (custom_points == 20)
+                    return 6;
+                if (custom_points == 40)
+                    return 12;
+                if (custom_points == 60)
+                    return 18;
+                if (custom_points == 80)
+                    return 24;
+                return 30;
+            }
+            else if (company_type == solsaLia.eObj.company_type_enum.Logging_camp)
+            {
+
+                // Logging_camp steps by 40 points at 1.5 units per point (40 -> 60, 160 -> 240).
+                // The fallback is 320.
+                if (custom_points == 40)
+                    return 60;
+                if (custom_points == 80)
+                    return 120;
+                if (custom_points == 120)
+                    return 180;
+                if (custom_points == 160)
+                    return 240;
+                return 320;
+            }
+            else if (company_type == solsaLia.eObj.company_type_enum.Motor_shop)
+            {
+                // Motor_shop uses 18.75 units per point (40 -> 750, 160 -> 3000). The fallback is
+                // 3750.
+                if (custom_points == 40)
+                    return 750;
+                if (custom_points == 80)
+                    return 1500;
+                if (custom_points == 120)
+                    return 2250;
+                if (custom_points == 160)
+                    return 3000;
+                return 3750;
+            }
+            else if (company_type == solsaLia.eObj.company_type_enum.Ironmore_Mine)
+            {
+                // Ironmore_Mine uses the same tiers as Logging_camp, except that its fallback is
+                // 300.
+                if (custom_points == 40)
+                    return 60;
+                if (custom_points == 80)
+                    return 120;
+                if (custom_points == 120)
+                    return 180;
+                if (custom_points == 160)
+                    return 240;
+                return 300;
+            }
+            else if (company_type == solsaLia.eObj.company_type_enum.Motor_factory)
+            {
+                // Motor_factory and Bridge_factory share the same table, 86.25 units per point (40
+                // -> 3450). Changing one does not change the other.
+                if (custom_points == 40)
+                    return 3450;
+                if (custom_points == 80)
+                    return 6900;
+                if (custom_points == 120)
+                    return 10350;
+                if (custom_points == 160)
+                    return 13800;
+                return 17250;
+            }
+            else if (company_type == solsaLia.eObj.company_type_enum.Bridge_factory)
+            {
+                if (custom_points == 40)
+                    return 3450;
+                if (custom_points == 80)
+                    return 6900;
+                if (custom_points == 120)
+                    return 10350;
+                if (custom_points == 160)
+                    return 13800;
+                return 17250;
+            }
+            else
+            {
+                // Types without a table, including the four material types, use no material.
+                return 0;
+            }
+        }
+    }
+}
