@@ -276,7 +276,7 @@ namespace solsaLia.eManager
                     transaction t = new transaction();
                     t.Date = dtTrans;
                     t.id = tid.ToString();
-                    t.Type = transaction_type.DEBIT_BUY_MATERIAL;
+                    t.Type = transaction_type.Material;
                     t.Value = -unit_price * volume;
                     t.info = mid.ToString();
                     acc.transaction_list.Add(t);
@@ -620,7 +620,7 @@ namespace solsaLia.eManager
             transaction t = new transaction();
             t.Date = dt;
             t.id = Guid.NewGuid().ToString();
-            t.Type = transaction_type.DEBIT_SALARY;
+            t.Type = transaction_type.Salary;
             t.Value = -salary * hours;
             t.info = e.id;
             acc.transaction_list.Add(t);
@@ -674,7 +674,7 @@ namespace solsaLia.eManager
         }
 
         /// <summary>
-        /// Adds an ADJUST transaction for the difference so the balance becomes new_value. Example:
+        /// Adds an Adjust transaction for the difference so the balance becomes new_value. Example:
         /// balance 100, new value 80 records -20.
         /// </summary>
         public void adjustAccount(account acc, double new_value)
@@ -683,13 +683,13 @@ namespace solsaLia.eManager
             transaction t = new transaction();
             t.Date = DateTime.Now;
             t.id = Guid.NewGuid().ToString();
-            t.Type = transaction_type.ADJUST;
+            t.Type = transaction_type.Adjust;
             t.Value = new_value - old_val;
             acc.transaction_list.Add(t);
         }
 
         /// <summary>
-        /// The opening balance is stored as an ADJUST transaction, since an account balance is
+        /// The opening balance is stored as an Adjust transaction, since an account balance is
         /// always the sum of its transactions.
         /// </summary>
         public account addAccount(company comp, string cur, double base_value)
@@ -702,7 +702,7 @@ namespace solsaLia.eManager
             transaction t = new transaction();
             t.Date = DateTime.Now;
             t.id = Guid.NewGuid().ToString();
-            t.Type = transaction_type.ADJUST;
+            t.Type = transaction_type.Adjust;
             t.Value = base_value;
             acc.transaction_list.Add(t);
 
@@ -720,7 +720,7 @@ namespace solsaLia.eManager
             transaction t = new transaction();
             t.Date = DateTime.Now;
             t.id = Guid.NewGuid().ToString();
-            t.Type = transaction_type.ADJUST;
+            t.Type = transaction_type.Adjust;
             t.Value = base_value;
             acc.transaction_list.Add(t);
 
@@ -827,7 +827,7 @@ namespace solsaLia.eManager
         }
 
         /// <summary>
-        /// Sums the sold volume of DEBIT_SELL transactions between the two calendar days inclusive;
+        /// Sums the sold volume of Sell transactions between the two calendar days inclusive;
         /// times are ignored and transactions without a volume are skipped.
         /// </summary>
         public double getAccountSellVolumeValue(account acc, DateTime dt_deb, DateTime dt_fin)
@@ -836,7 +836,7 @@ namespace solsaLia.eManager
                 from t in acc.transaction_list.Cast<transaction>()
                 where  
                     t.Date.Date >= dt_deb.Date && t.Date.Date <= dt_fin.Date &&
-                    t.Type == transaction_type.DEBIT_SELL && t.Volume.HasValue
+                    t.Type == transaction_type.Sell && t.Volume.HasValue
                 select t.Volume.Value;
 
             return vals.Sum();
@@ -848,7 +848,7 @@ namespace solsaLia.eManager
                 from t in acc.transaction_list.Cast<transaction>()
                 where
                     t.Date.Date >= dt_deb.Date && t.Date.Date <= dt_fin.Date &&
-                    t.Type == transaction_type.DEBIT_SELL 
+                    t.Type == transaction_type.Sell 
                 select t.Value;
 
             return vals.Sum();
@@ -929,7 +929,7 @@ namespace solsaLia.eManager
                         orderby ss.date
                         select ss;
 
-                    foreach (shop_stock ss in stockShops)
+                    foreach (shop_stock ss in stockShops.ToList())
                     {
                         if (ss.volume_out > 0)
                         {
@@ -1061,7 +1061,7 @@ namespace solsaLia.eManager
         }
 
         /// <summary>
-        /// Sells the oldest lots first and records one DEBIT_SELL transaction on the cur account.
+        /// Sells the oldest lots first and records one Sell transaction on the cur account.
         /// Its Volume is what was actually sold: requesting 10 with only 6 in the shop records 6.
         /// </summary>
         public void sellShop(company comp, string cur, double volume)
@@ -1096,7 +1096,7 @@ namespace solsaLia.eManager
                     transaction t = new transaction();
                     t.Date = DateTime.Now;
                     t.id = Guid.NewGuid().ToString();
-                    t.Type = transaction_type.DEBIT_SELL;
+                    t.Type = transaction_type.Sell;
                     t.Value = value_sell;
                     t.info = null;
                     t.Volume = volume - productVolume;
@@ -1411,7 +1411,7 @@ namespace solsaLia.eManager
         }
 
         /// <summary>
-        /// Daily volume sold, read from the Volume of DEBIT_SELL transactions on the account in the
+        /// Daily volume sold, read from the Volume of Sell transactions on the account in the
         /// shop's currency.
         /// </summary>
         public List<ChartItem> getShopSellVolumeChartValue(company c, shop s)

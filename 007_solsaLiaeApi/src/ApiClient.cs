@@ -12,7 +12,7 @@ namespace solsaLia.eApi
     /// Wraps the game's public XML feeds. Every request is synchronous, and every exception from
     /// network or parsing reaches the caller.
     /// </summary>
-    public class ApiClient
+    public class api
     {
         /// <summary>
         /// A progress callback that receives a short status text. An empty string clears the
@@ -35,6 +35,7 @@ namespace solsaLia.eApi
             myXML.XmlResolver = null;
             XmlDocument myXMLQuery = new XmlDocument();
             myXMLQuery.Load(myXML);
+            myXML.Close();
 
             XmlNodeList myNodesList;
 
@@ -80,6 +81,7 @@ namespace solsaLia.eApi
                 myXML1.XmlResolver = null;
                 System.Xml.XmlDocument CountryXML = new System.Xml.XmlDocument();
                 CountryXML.Load(myXML1);
+                myXML1.Close();
 
                 // Get Company
 
@@ -97,6 +99,9 @@ namespace solsaLia.eApi
 
 
                 myXMLQuery.Load(myXML);
+
+
+                myXML.Close();
 
                 XmlNode myNode;
 
@@ -172,7 +177,7 @@ namespace solsaLia.eApi
 
                     comp.account_list.Add(myAccount);
 
-                    Shop myShop = new Shop();
+                    shop myShop = new shop();
                     myShop.currency = currency;
                     comp.shops.Add(myShop);
                 }
@@ -269,50 +274,49 @@ namespace solsaLia.eApi
 
             // The estates, food, temporary and house types use no attributes. Hospital adds the
             // company's "health" customization value as a path segment, so the dictionary must
-            // contain that key, or a KeyNotFoundException is thrown. The other listed types leave
-            // the attribute placeholders untouched. Any type not listed returns before a request
-            // is sent.
+            // contain that key, or a KeyNotFoundException is thrown. The other listed types use
+            // no attributes either. Any type not listed returns before a request is sent.
             switch (companyType)
             {
-                case solsaLia.eObj.company_type_enum.Estates :
+                case solsaLia.eObj.company_type_enum.grain :
                     url = url.Replace("<attr_1>", "");
                     url = url.Replace("<attr_2>", "");
                     url = url.Replace("<attr_3>", "");
                     url = url.Replace("<attr_4>", "");
                     break;
-                case solsaLia.eObj.company_type_enum.Food :
+                case solsaLia.eObj.company_type_enum.iron :
                     url = url.Replace("<attr_1>", "");
                     url = url.Replace("<attr_2>", "");
                     url = url.Replace("<attr_3>", "");
                     url = url.Replace("<attr_4>", "");
                     break;
-                case solsaLia.eObj.company_type_enum.Temporary :
+                case solsaLia.eObj.company_type_enum.oil :
                     url = url.Replace("<attr_1>", "");
                     url = url.Replace("<attr_2>", "");
                     url = url.Replace("<attr_3>", "");
                     url = url.Replace("<attr_4>", "");
                     break;
-                case solsaLia.eObj.company_type_enum.House :
+                case solsaLia.eObj.company_type_enum.stone :
                     url = url.Replace("<attr_1>", "");
                     url = url.Replace("<attr_2>", "");
                     url = url.Replace("<attr_3>", "");
                     url = url.Replace("<attr_4>", "");
                     break;
-                case solsaLia.eObj.company_type_enum.Hospital :
+                case solsaLia.eObj.company_type_enum.food :
                     url = url.Replace("<attr_1>", "/" + customPointsTab["health"]);
                     url = url.Replace("<attr_2>", "");
                     url = url.Replace("<attr_3>", "");
                     url = url.Replace("<attr_4>", "");
                     break;
-                case solsaLia.eObj.company_type_enum.Defense_System :
-                    break;
-                case solsaLia.eObj.company_type_enum.Food_Raw :
-                    break;
-                case solsaLia.eObj.company_type_enum.Luxury_Raw :
-                    break;
-                case solsaLia.eObj.company_type_enum.Luxury :
-                    break;
-                case solsaLia.eObj.company_type_enum.Weapon :
+                case solsaLia.eObj.company_type_enum.defense_system :
+                case solsaLia.eObj.company_type_enum.moving_tickets :
+                case solsaLia.eObj.company_type_enum.house :
+                case solsaLia.eObj.company_type_enum.weapons :
+                case solsaLia.eObj.company_type_enum.hospital :
+                    url = url.Replace("<attr_1>", "");
+                    url = url.Replace("<attr_2>", "");
+                    url = url.Replace("<attr_3>", "");
+                    url = url.Replace("<attr_4>", "");
                     break;
                 default :
                     return (false);
@@ -331,6 +335,7 @@ namespace solsaLia.eApi
             myXML.XmlResolver = null;
             System.Xml.XmlDocument myXMLQuery = new System.Xml.XmlDocument();
             myXMLQuery.Load(myXML);
+            myXML.Close();
 
             // Only the first offer in the feed is read for its price and amount.
             XmlNode myNode = myXMLQuery.SelectSingleNode("offers/offer");
@@ -343,7 +348,7 @@ namespace solsaLia.eApi
 
             volume = Double.Parse(myAmountNode.InnerText, ci);
 
-            return (false);
+            return (true);
 
         }
 
@@ -353,17 +358,17 @@ namespace solsaLia.eApi
         /// </summary>
         private solsaLia.eObj.company_type_enum getCompanyTypeFromApiId(String id)
         {
-            if (id == "1") return solsaLia.eObj.company_type_enum.Hospital;
-            if (id == "2") return solsaLia.eObj.company_type_enum.Food_Raw;
-            if (id == "5") return solsaLia.eObj.company_type_enum.Defense_System;
-            if (id == "11") return solsaLia.eObj.company_type_enum.Temporary;
-            if (id == "10") return solsaLia.eObj.company_type_enum.Estates;
-            if (id == "4") return solsaLia.eObj.company_type_enum.Weapon;
-            if (id == "14") return solsaLia.eObj.company_type_enum.Food;
-            if (id == "3") return solsaLia.eObj.company_type_enum.Luxury_Raw;
-            if (id == "13") return solsaLia.eObj.company_type_enum.House;
-            if (id == "15") return solsaLia.eObj.company_type_enum.Luxury;
-            return (solsaLia.eObj.company_type_enum.Luxury);
+            if (id == "1") return solsaLia.eObj.company_type_enum.food;
+            if (id == "2") return solsaLia.eObj.company_type_enum.moving_tickets;
+            if (id == "5") return solsaLia.eObj.company_type_enum.defense_system;
+            if (id == "11") return solsaLia.eObj.company_type_enum.oil;
+            if (id == "10") return solsaLia.eObj.company_type_enum.grain;
+            if (id == "4") return solsaLia.eObj.company_type_enum.hospital;
+            if (id == "14") return solsaLia.eObj.company_type_enum.iron;
+            if (id == "3") return solsaLia.eObj.company_type_enum.house;
+            if (id == "13") return solsaLia.eObj.company_type_enum.stone;
+            if (id == "15") return solsaLia.eObj.company_type_enum.weapons;
+            return (solsaLia.eObj.company_type_enum.weapons);
         }
 
         /// <summary>
@@ -394,6 +399,7 @@ namespace solsaLia.eApi
             myXML.XmlResolver = null;
             System.Xml.XmlDocument CitizenXML = new System.Xml.XmlDocument();
             CitizenXML.Load(myXML);
+            myXML.Close();
 
             apiEmployee myEmployee = new apiEmployee();
 
@@ -446,6 +452,8 @@ namespace solsaLia.eApi
                 System.Xml.XmlDocument myXMLQuery = new System.Xml.XmlDocument();
        
                 myXMLQuery.Load(myXML);
+       
+                myXML.Close();
 
                 //add employee
                 foreach (XmlNode myEmployeeNode in myXMLQuery.SelectNodes("company/employees/employee"))

@@ -32,34 +32,34 @@ namespace solsaLia.eRules
             double modifier = 0;
             switch (company_type)
             {
-                case solsaLia.eObj.company_type_enum.Grain_Farm:
+                case solsaLia.eObj.company_type_enum.grain:
                     modifier = 2;
                     break;
-                case solsaLia.eObj.company_type_enum.Cattle_Ranch:
+                case solsaLia.eObj.company_type_enum.oil:
                     modifier = 2;
                     break;
-                case solsaLia.eObj.company_type_enum.Orchard:
+                case solsaLia.eObj.company_type_enum.iron:
                     modifier = 2;
                     break;
-                case solsaLia.eObj.company_type_enum.Probing:
+                case solsaLia.eObj.company_type_enum.stone:
                     modifier = 2;
                     break;
-                case solsaLia.eObj.company_type_enum.Bauxite_MineCorp:
+                case solsaLia.eObj.company_type_enum.food:
                     modifier = 0.3;
                     break;
-                case solsaLia.eObj.company_type_enum.Logging_camp:
+                case solsaLia.eObj.company_type_enum.moving_tickets:
                     modifier = 2;
                     break;
-                case solsaLia.eObj.company_type_enum.Ironmore_Mine:
+                case solsaLia.eObj.company_type_enum.weapons:
                     modifier = 2;
                     break;
-                case solsaLia.eObj.company_type_enum.Motor_shop:
+                case solsaLia.eObj.company_type_enum.house:
                     modifier = 25;
                     break;
-                case solsaLia.eObj.company_type_enum.Motor_factory:
+                case solsaLia.eObj.company_type_enum.defense_system:
                     modifier = 115;
                     break;
-                case solsaLia.eObj.company_type_enum.Bridge_factory:
+                case solsaLia.eObj.company_type_enum.hospital:
                     modifier = 115;
                     break;
                 // Any company type not listed gets the same multiplier as the farms and mines, 2.
@@ -79,16 +79,16 @@ namespace solsaLia.eRules
             bool flag = false;
             switch (company_type)
             {
-                case solsaLia.eObj.company_type_enum.Grain_Farm:
+                case solsaLia.eObj.company_type_enum.grain:
                     flag = true;
                     break;
-                case solsaLia.eObj.company_type_enum.Cattle_Ranch:
+                case solsaLia.eObj.company_type_enum.oil:
                     flag = true;
                     break;
-                case solsaLia.eObj.company_type_enum.Orchard:
+                case solsaLia.eObj.company_type_enum.iron:
                     flag = true;
                     break;
-                case solsaLia.eObj.company_type_enum.Probing:
+                case solsaLia.eObj.company_type_enum.stone:
                     flag = true;
                     break;
                 default: break;
@@ -106,23 +106,23 @@ namespace solsaLia.eRules
             solsaLia.eObj.material_type_enum mcompany_type = 0;
             switch (company_type)
             {
-                case solsaLia.eObj.company_type_enum.Bauxite_MineCorp:
+                case solsaLia.eObj.company_type_enum.food:
                     mcompany_type = 0;
                     break;
-                case solsaLia.eObj.company_type_enum.Logging_camp:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Wood;
+                case solsaLia.eObj.company_type_enum.moving_tickets:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Oil;
                     break;
-                case solsaLia.eObj.company_type_enum.Ironmore_Mine:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Iron_Ore;
+                case solsaLia.eObj.company_type_enum.weapons:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Iron;
                     break;
-                case solsaLia.eObj.company_type_enum.Motor_shop:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Machine;
+                case solsaLia.eObj.company_type_enum.house:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Stone;
                     break;
-                case solsaLia.eObj.company_type_enum.Motor_factory:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Machine;
+                case solsaLia.eObj.company_type_enum.defense_system:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Stone;
                     break;
-                case solsaLia.eObj.company_type_enum.Bridge_factory:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Machine;
+                case solsaLia.eObj.company_type_enum.hospital:
+                    mcompany_type = solsaLia.eObj.material_type_enum.Stone;
                     break;
                 default: break;
             }
@@ -137,34 +137,34 @@ namespace solsaLia.eRules
         {
             switch (company_type)
             {
-                case solsaLia.eObj.company_type_enum.Grain_Farm:
+                case solsaLia.eObj.company_type_enum.grain:
                     return 10;
 
-                case solsaLia.eObj.company_type_enum.Cattle_Ranch:
+                case solsaLia.eObj.company_type_enum.oil:
                     return 11;
 
-                case solsaLia.eObj.company_type_enum.Orchard:
+                case solsaLia.eObj.company_type_enum.iron:
                     return 14;
 
-                case solsaLia.eObj.company_type_enum.Probing:
+                case solsaLia.eObj.company_type_enum.stone:
                     return 13;
 
-                case solsaLia.eObj.company_type_enum.Bauxite_MineCorp:
+                case solsaLia.eObj.company_type_enum.food:
                     return 1;
 
-                case solsaLia.eObj.company_type_enum.Logging_camp:
+                case solsaLia.eObj.company_type_enum.moving_tickets:
                     return 2;
 
-                case solsaLia.eObj.company_type_enum.Ironmore_Mine:
+                case solsaLia.eObj.company_type_enum.weapons:
                     return 15;
 
-                case solsaLia.eObj.company_type_enum.Motor_shop:
+                case solsaLia.eObj.company_type_enum.house:
                     return 3;
 
-                case solsaLia.eObj.company_type_enum.Motor_factory:
+                case solsaLia.eObj.company_type_enum.defense_system:
                     return 5;
 
-                case solsaLia.eObj.company_type_enum.Bridge_factory:
+                case solsaLia.eObj.company_type_enum.hospital:
                     return 4;
 
                 default:
@@ -182,7 +182,7 @@ namespace solsaLia.eRules
         {
             // Bauxite_MineCorp uses 0.3 units per point (20 -> 6, 80 -> 24), in steps of 20. This
             // matches its 0.3 product modifier.
-            if (company_type == solsaLia.eObj.company_type_enum.Bauxite_MineCorp)
+            if (company_type == solsaLia.eObj.company_type_enum.food)
             {
                 if (custom_points == 20)
                     return 6;
@@ -194,11 +194,11 @@ namespace solsaLia.eRules
                     return 24;
                 return 30;
             }
-            else if (company_type == solsaLia.eObj.company_type_enum.Logging_camp)
+            else if (company_type == solsaLia.eObj.company_type_enum.moving_tickets)
             {
 
                 // Logging_camp steps by 40 points at 1.5 units per point (40 -> 60, 160 -> 240).
-                // The fallback is 320.
+                // The fallback is 300.
                 if (custom_points == 40)
                     return 60;
                 if (custom_points == 80)
@@ -207,9 +207,9 @@ namespace solsaLia.eRules
                     return 180;
                 if (custom_points == 160)
                     return 240;
-                return 320;
+                return 300;
             }
-            else if (company_type == solsaLia.eObj.company_type_enum.Motor_shop)
+            else if (company_type == solsaLia.eObj.company_type_enum.house)
             {
                 // Motor_shop uses 18.75 units per point (40 -> 750, 160 -> 3000). The fallback is
                 // 3750.
@@ -223,10 +223,9 @@ namespace solsaLia.eRules
                     return 3000;
                 return 3750;
             }
-            else if (company_type == solsaLia.eObj.company_type_enum.Ironmore_Mine)
+            else if (company_type == solsaLia.eObj.company_type_enum.weapons)
             {
-                // Ironmore_Mine uses the same tiers as Logging_camp, except that its fallback is
-                // 300.
+                // Ironmore_Mine uses the same tiers as Logging_camp.
                 if (custom_points == 40)
                     return 60;
                 if (custom_points == 80)
@@ -237,7 +236,7 @@ namespace solsaLia.eRules
                     return 240;
                 return 300;
             }
-            else if (company_type == solsaLia.eObj.company_type_enum.Motor_factory)
+            else if (company_type == solsaLia.eObj.company_type_enum.defense_system)
             {
                 // Motor_factory and Bridge_factory share the same table, 86.25 units per point (40
                 // -> 3450). Changing one does not change the other.
@@ -251,7 +250,7 @@ namespace solsaLia.eRules
                     return 13800;
                 return 17250;
             }
-            else if (company_type == solsaLia.eObj.company_type_enum.Bridge_factory)
+            else if (company_type == solsaLia.eObj.company_type_enum.hospital)
             {
                 if (custom_points == 40)
                     return 3450;

@@ -65,7 +65,7 @@ namespace TestConsoleApp
             company cmp = em.getCompany(org, "Whilecorp Food Company");
             // Stock must be bought before the shop calls below, which read counts and values from
             // it.
-            em.buyMaterials(cmp, material_type_enum.food, 1000, 0.05);
+            em.buyMaterials(cmp, material_type_enum.Grain, 1000, 0.05);
             em.workEmployee(cmp, emp, DateTime.Today, 8, 330);
             double c1 = em.getStockCount(cmp);
             // "FRF" must match an account currency created for the company, or the sale has no
@@ -73,7 +73,7 @@ namespace TestConsoleApp
             em.addToShop(cmp, "FRF", 100, 1);
             c1 = em.getStockCount(cmp);
             double c2 = em.getStockValue(cmp);
-            double c3 = em.getMaterialCount(cmp, material_type_enum.food);
+            double c3 = em.getMaterialCount(cmp, material_type_enum.Grain);
             em.removeFromShop(cmp, "FRF");
             em.saveFile(filename, org);
         }
@@ -84,10 +84,10 @@ namespace TestConsoleApp
             company comp = new company();
             comp.name = "Whilecorp Food Company";
             comp.id = Guid.NewGuid().ToString();
-            comp.type = company_type_enum.product;
+            comp.type = company_type_enum.food;
 
             material_stock mat_stock = new material_stock();
-            mat_stock.material_type = material_type_enum.food;
+            mat_stock.material_type = material_type_enum.Grain;
             mat_stock.materials = new List<material>();
             comp.material_list.Add(mat_stock);
 
