@@ -244,7 +244,7 @@ namespace solsaLia
                 shopTab.Text = "Shop " + s.currency;
                 shopTab.BackColor = Color.White;
 
-                shop_ctrl ctrl = new shop_ctrl(m_company, s.currency, m_cl);
+                Custom_Controls.big_shop_ctrl ctrl = new Custom_Controls.big_shop_ctrl(m_company, s.currency, m_cl);
                 ctrl.Top = 7;
                 ctrl.Left = 7;
                 ctrl.Width = shopTab.Width - 13;

@@ -241,19 +241,19 @@ namespace solsaLia
             switch (dow)
             {
                 case DayOfWeek.Friday:
-                    return 5.0;
+                    return 4.0;
                 case DayOfWeek.Monday:
                     return 0.0;
                 case DayOfWeek.Saturday:
-                    return 6.0;
+                    return 5.0;
                 case DayOfWeek.Sunday:
-                    return 7.0;
+                    return 6.0;
                 case DayOfWeek.Thursday:
-                    return 4.0;
+                    return 3.0;
                 case DayOfWeek.Tuesday:
                     return 1.0;
                 case DayOfWeek.Wednesday:
-                    return 3.0;
+                    return 2.0;
                 default:
                     return 0.0;
             }

@@ -237,7 +237,7 @@ namespace solsaLia
             transaction item = new transaction();
             item.id = Guid.NewGuid().ToString();
             item.Date = now;
-            item.Type = transaction_type.AccountTransfert;
+            item.Type = transaction_type.Transfert;
             // The source is debited the amount taken and the target credited the amount entered
             // for it, which may differ. Each side's info holds the other account's id.
             item.Value = -num;
@@ -246,7 +246,7 @@ namespace solsaLia
             item = new transaction();
             item.id = Guid.NewGuid().ToString();
             item.Date = now;
-            item.Type = transaction_type.AccountTransfert;
+            item.Type = transaction_type.Transfert;
             item.Value = num2;
             item.info = this.m_account.id;
             account.transaction_list.Add(item);

@@ -496,7 +496,7 @@ namespace solsaLia.Forms
                     var val_trans = new transaction();
                     val_trans.Date = DateTime.Today;
                     val_trans.id = Guid.NewGuid().ToString();
-                    val_trans.Type = transaction_type.change;
+                    val_trans.Type = transaction_type.Adjust;
                     val_trans.Value = value;
                     acc.transaction_list.Add(val_trans);
                 }

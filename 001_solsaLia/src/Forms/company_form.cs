@@ -202,7 +202,7 @@ namespace solsaLia.Forms
             // again once the rebuild is done.
             companyTabControl.Visible = false;
 
-            foreach (TabPage t in companyTabControl.TabPages)
+            foreach (TabPage t in companyTabControl.TabPages.Cast<TabPage>().ToList())
             {
                 // Designer pages have tags beginning with "static" and survive a rebuild. Account
                 // and raw pages get other tags, so each call removes them before adding them

@@ -59,7 +59,7 @@ namespace solsaLia.Forms
             this.refreshToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.organisationChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.currencyImageList = new System.Windows.Forms.ImageList(this.components);
-            this.companyList = new solsaLia.Forms.ListViewExtended();
+            this.companyList = new solsaLia.ListViewExtended();
             this.columnHeader1 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.columnHeader4 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));
             this.columnHeader2 = ((System.Windows.Forms.ColumnHeader)(new System.Windows.Forms.ColumnHeader()));

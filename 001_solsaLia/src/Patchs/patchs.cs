@@ -45,7 +45,7 @@ namespace solsaLia.Patchs
                             upd_caller("updating api id for " + emp.name);
                             eApi.apiEmployee aemp = api.loadCitizenFromWeb("", emp.name);
                             if (aemp != null)
-                                emp.api_id = aemp.id;
+                                emp.api_id = aemp.Id;
                             else
                             {
                                 // An employee still in service is locked for manual renaming. A
