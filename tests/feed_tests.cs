@@ -129,12 +129,13 @@ namespace solsaLia.Tests
             psi.WorkingDirectory = bin;
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
+            psi.RedirectStandardError = true;
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
             psi.EnvironmentVariables["http_proxy"] = "http://127.0.0.1:" + feed_fixture.PORT;
             Process p = Process.Start(psi);
-            p.StandardOutput.ReadToEnd();
+            string output = p.StandardOutput.ReadToEnd() + p.StandardError.ReadToEnd();
             Assert.True(p.WaitForExit(60000));
-            Assert.Equal(0, p.ExitCode);
+            Assert.True(p.ExitCode == 0, output);
 
             eManager.eManager man = new eManager.eManager();
             currency_list cl = null;

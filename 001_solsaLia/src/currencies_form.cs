@@ -291,14 +291,14 @@ namespace solsaLia
 
 
         /// <summary>
-        /// Closing is refused while the worker's state is Running. The thread is null until the
-        /// first refresh.
+        /// Closing is refused while the worker is alive, waiting on the feed included. The thread
+        /// is null until the first refresh.
         /// </summary>
         private void currencies_form_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (m_RefreshRateThread != null)
             {
-                if (m_RefreshRateThread.ThreadState == ThreadState.Running)
+                if (m_RefreshRateThread.IsAlive)
                     e.Cancel = true;
             }
         }

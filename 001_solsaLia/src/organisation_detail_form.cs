@@ -70,15 +70,15 @@ namespace solsaLia
         }
 
         /// <summary>
-        /// Keeps the first three pages and removes the rest from the end, so each RemoveAt index
-        /// stays valid. With 5 pages it removes indices 4, then 3. The control stays hidden while
-        /// it is rebuilt.
+        /// Keeps the General page and removes the account pages from the end, so each RemoveAt
+        /// index stays valid. With 3 pages it removes indices 2, then 1. The control stays hidden
+        /// while it is rebuilt.
         /// </summary>
         private void RefreshTabs()
         {
             companyTabControl.Visible = false;
 
-            for (int i = companyTabControl.TabCount ; i > 3; i--)
+            for (int i = companyTabControl.TabCount ; i > 1; i--)
             {
                 companyTabControl.TabPages.RemoveAt(i-1);
             }

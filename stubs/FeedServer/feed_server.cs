@@ -42,11 +42,6 @@ namespace solsaLia.stubs
             t.Start();
         }
 
-        public void stop()
-        {
-            m_listener.Close();
-        }
-
         private void serve()
         {
             while (m_listener.IsListening)
@@ -72,7 +67,6 @@ namespace solsaLia.stubs
                 Console.WriteLine((answer == null ? "404 " : "200 ") + ctx.Request.Url);
                 ctx.Response.StatusCode = answer == null ? 404 : 200;
                 ctx.Response.ContentType = "text/xml";
-                ctx.Response.KeepAlive = false;
                 byte[] body = Encoding.UTF8.GetBytes(answer == null ? "<error>not found</error>" : answer.ToString());
                 ctx.Response.ContentLength64 = body.Length;
                 ctx.Response.OutputStream.Write(body, 0, body.Length);
