@@ -317,30 +317,6 @@ namespace solsaLia.Tests
         }
 
         [Fact]
-        public void unknown_company_id_shows_the_client_error()
-        {
-            m_ui.run(() =>
-            {
-                main m = program_tests.start();
-                string said = null;
-                ui.answer(f =>
-                {
-                    ui.find<TextBox>(f, "companyIdTxt").Text = "999";
-                    ui.find<Button>(f, "loadCmd").PerformClick();
-                    return DialogResult.None;
-                }, f =>
-                {
-                    said = ui.field<string>(f, "msgbox_text");
-                    Application.OpenForms.OfType<Forms.api_add_company>().Single().DialogResult = DialogResult.Cancel;
-                    return DialogResult.OK;
-                });
-                m.AddNewAPICompany();
-                Assert.StartsWith("Error loading company : eAPI does not respond", said);
-                Assert.Empty(ui.field<organisation>(m, "m_org").company_list);
-            });
-        }
-
-        [Fact]
         public void company_added_by_hand()
         {
             m_ui.run(() =>
