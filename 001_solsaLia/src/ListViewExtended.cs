@@ -43,15 +43,17 @@ namespace solsaLia
         {
             if (Environment.OSVersion.Platform != PlatformID.Win32NT || !IsHandleCreated)
                 return;
-            for (int i = 0; i < Groups.Count; i++)
+            // The control knows each group by the id WinForms gave it, which it does not make public.
+            System.Reflection.PropertyInfo id = typeof(ListViewGroup).GetProperty("ID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            foreach (ListViewGroup g in Groups)
             {
                 LVGROUP group = new LVGROUP();
                 group.cbSize = Marshal.SizeOf(typeof(LVGROUP));
                 group.mask = LVGF_STATE;
                 group.stateMask = (int)state;
                 group.state = (int)state;
-                group.iGroupId = i;
-                SendMessage(Handle, LVM_SETGROUPINFO, (IntPtr)i, ref group);
+                group.iGroupId = (int)id.GetValue(g, null);
+                SendMessage(Handle, LVM_SETGROUPINFO, (IntPtr)group.iGroupId, ref group);
             }
         }
     }
