@@ -164,7 +164,8 @@ namespace solsaLia.Tests
             Assert.Same(acc, m_man.getAccount(org, "GLD"));
             currency_list cl = new currency_list();
             Assert.Equal(80, m_man.getOrganisationAccountChartValue(org, cl).Last().volume);
-            Assert.Equal(100, m_man.getOrganisationChartValue(org, cl)[m_man.getOrganisationChartValue(org, cl).Count - 2].volume);
+            var chart = m_man.getOrganisationChartValue(org, cl);
+            Assert.Equal(100, chart[chart.Count - 2].volume);
         }
 
         [Fact]

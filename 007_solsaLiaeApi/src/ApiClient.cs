@@ -99,8 +99,6 @@ namespace solsaLia.eApi
 
 
                 myXMLQuery.Load(myXML);
-
-
                 myXML.Close();
 
                 XmlNode myNode;
@@ -452,7 +450,6 @@ namespace solsaLia.eApi
                 System.Xml.XmlDocument myXMLQuery = new System.Xml.XmlDocument();
        
                 myXMLQuery.Load(myXML);
-       
                 myXML.Close();
 
                 //add employee

@@ -223,15 +223,16 @@ namespace solsaLia.Custom_Controls
 
         private void putOnSaleCmd_Click(object sender, EventArgs e)
         {
+            eManager.eManager em = new eManager.eManager();
             string volume = "";
-            string unit_price = eManager.eManager.formatDouble(new eManager.eManager().getShopPrice(m_company, m_currency));
+            string unit_price = eManager.eManager.formatDouble(em.getShopPrice(m_company, m_currency));
             if (Tools.InputBox("Put on sale - Shop " + m_currency, "Volume", "Unit price (" + m_currency + ")", ref volume, ref unit_price) == DialogResult.OK)
             {
                 double v = Tools.ParseDouble(volume);
                 double p = Tools.ParseDouble(unit_price);
                 // The volume is taken from the company stock.
                 if (!double.IsNaN(v) && !double.IsNaN(p))
-                    new eManager.eManager().addToShop(m_company, m_currency, v, p);
+                    em.addToShop(m_company, m_currency, v, p);
             }
             RefreshShop();
         }
