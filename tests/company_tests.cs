@@ -101,10 +101,30 @@ namespace solsaLia.Tests
                 });
                 ui.field<ToolStripMenuItem>(frm, "addNewAccountToolStripMenuItem").PerformClick();
                 Assert.Equal(7.5, m_man.getAccountValue(m_man.getAccount(c, "SKK")));
-                frm.RefreshAll();
-                frm.RefreshAll();
+
+                m_man.addEmployee(c, "Worker", 40);
+                m_man.workEmployee(c, c.employee_list.Single(), DateTime.Now, 8, 60);
+                ToolStripMenuItem refresh = ui.field<ToolStripMenuItem>(frm, "refreshAllToolStripMenuItem");
+                refresh.PerformClick();
+                refresh.PerformClick();
+                Assert.Contains("Worker", ui.field<ListView>(frm, "companyStockListView").Items.Cast<ListViewItem>().Select(i => i.SubItems[i.SubItems.Count - 1].Text));
                 Assert.Equal(new[] { "Account GLD", "Account FRF", "Account SKK", "Raw Grain" },
                     ui.field<TabControl>(frm, "companyTabControl").TabPages.Cast<TabPage>().Skip(4).Select(t => t.Text));
+            });
+        }
+
+        [Fact]
+        public void shop_without_an_account_opens()
+        {
+            m_ui.run(() =>
+            {
+                organisation org = new organisation();
+                company c = program_tests.add_food_company(org);
+                m_man.addShop(c, "SKK", 5);
+                Forms.company_form frm = open(c, currencies());
+                big_shop_ctrl shop = ui.field<Control>(frm, "shopsTableLayoutPanelExtended").Controls.OfType<big_shop_ctrl>().Last();
+                Assert.Equal("Shop SKK", ui.find<Label>(shop, "nameLbl").Text);
+                Assert.Single(ui.find<ListView>(shop, "stockListView").Items);
             });
         }
 

@@ -16,12 +16,16 @@ namespace solsaLia.Tests
     public class ui_fixture : feed_fixture
     {
         private Control m_invoker;
+        private Exception m_handler_error;
 
         public ui_fixture()
         {
             ManualResetEvent ready = new ManualResetEvent(false);
             Thread t = new Thread(() =>
             {
+                // An exception in an event handler would otherwise open Mono's error dialog and
+                // wait on it; the test that caused it fails instead.
+                Application.ThreadException += (s, e) => m_handler_error = e.Exception;
                 m_invoker = new Control();
                 m_invoker.CreateControl();
                 ready.Set();
@@ -36,6 +40,7 @@ namespace solsaLia.Tests
         public void run(Action body)
         {
             Exception error = null;
+            m_handler_error = null;
             m_invoker.Invoke((MethodInvoker)delegate
             {
                 try
@@ -52,6 +57,7 @@ namespace solsaLia.Tests
                         f.Dispose();
                 }
             });
+            error = error ?? m_handler_error;
             if (error != null)
                 throw new Exception(error.Message, error);
         }

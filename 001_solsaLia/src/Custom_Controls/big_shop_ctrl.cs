@@ -214,9 +214,13 @@ namespace solsaLia.Custom_Controls
             stockListView.EndUpdate();
 
             shopChart.Series[0].Points.Clear();
+            shopChart.Series[1].Points.Clear();
+            // The sales are read from the company account in the shop's currency; a shop in a
+            // currency the company has no account in keeps an empty chart.
+            if (em.getAccount(m_company, m_currency) == null)
+                return;
             foreach (ChartItem ci in em.getShopSellChartValue(m_company, s))
                 shopChart.Series[0].Points.AddXY(ci.date, ci.volume);
-            shopChart.Series[1].Points.Clear();
             foreach (ChartItem ci in em.getShopSellVolumeChartValue(m_company, s))
                 shopChart.Series[1].Points.AddXY(ci.date, ci.volume);
         }

@@ -204,7 +204,7 @@ namespace solsaLia.Forms {
             this.refreshAllToolStripMenuItem.Name = "refreshAllToolStripMenuItem";
             this.refreshAllToolStripMenuItem.Size = new System.Drawing.Size(171, 22);
             this.refreshAllToolStripMenuItem.Text = "Refresh All";
-            this.refreshAllToolStripMenuItem.Click += new System.EventHandler(this.refreshAllToolStripMenuItem_Click_1);
+            this.refreshAllToolStripMenuItem.Click += new System.EventHandler(this.refreshAllToolStripMenuItem_Click);
             // 
             // currencyImageList
             // 
