@@ -298,6 +298,13 @@ namespace solsaLia.Tests
                 string failure = null;
                 ui.answer(f =>
                 {
+                    // an unknown id is said, then the dialog can load again
+                    ui.answer(ui.close(DialogResult.None), f2 => { failure = ui.field<string>(f2, "msgbox_text"); return DialogResult.OK; });
+                    ui.find<TextBox>(f, "companyIdTxt").Text = "999";
+                    ui.find<Button>(f, "loadCmd").PerformClick();
+                    pump(() => ui.find<Button>(f, "loadCmd").Enabled);
+                    Assert.StartsWith("Error loading company", failure);
+                    Assert.True(ui.find<TextBox>(f, "companyIdTxt").Enabled);
                     ui.find<TextBox>(f, "companyIdTxt").Text = "2002";
                     ui.find<Button>(f, "loadCmd").PerformClick();
                     pump(() => f.Controls.Find("small_shop_ctrl", true).Length == 2);

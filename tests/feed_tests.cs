@@ -89,6 +89,8 @@ namespace solsaLia.Tests
             Assert.Equal(9.5, price);
             Assert.True(m_api.getMarketForCompany("10", "10", points, out volume, out price));
             Assert.Equal(0.31, price);
+            Assert.True(m_api.getMarketForCompany("2", "13", points, out volume, out price));
+            Assert.Equal(0, volume);
         }
 
         [Fact]

@@ -87,6 +87,9 @@ namespace solsaLia.Tests
             Assert.Equal(-40, t.Value);
             Assert.Equal(60, m_man.getEmployeeProductivity(c, e, DateTime.Today));
             Assert.Equal(60, m_man.getEmployeeProductivityChartValue(c, e).Last().volume);
+            // a work that produces nothing leaves the stock value as it was
+            m_man.workEmployee(c, e, DateTime.Now, 8, 0);
+            Assert.Equal(40, m_man.getStockValue(c));
             m_man.setEmployeeSalary(e, 7);
             Assert.Equal(7, m_man.getEmployeeSalary(e));
         }

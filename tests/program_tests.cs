@@ -103,6 +103,7 @@ namespace solsaLia.Tests
                 employee user = m_man.getEmployeeByApiId(c, "500001", true);
                 Assert.Equal("Solsa Lia", user.name);
                 Assert.False(user.fireable);
+                Assert.Single(user.salary_list);
                 Assert.Equal(2, c.customized_level);
                 Assert.Equal(3, org.patch_level);
             });
@@ -119,6 +120,10 @@ namespace solsaLia.Tests
                 ui.answer(ui.close(DialogResult.Cancel));
                 Assert.False(Patchs.patchs.Patchs(org, s => { }));
                 Assert.Equal(1, org.patch_level);
+                // an id whose profile can't be had is not kept
+                ui.answer(ui.type("999999"));
+                Assert.ThrowsAny<Exception>(() => Patchs.patchs.Patchs(org, s => { }));
+                Assert.Null(org.api_id);
 
                 org.api_id = "500001";
                 ui.answer(ui.close(DialogResult.Cancel));
@@ -155,6 +160,10 @@ namespace solsaLia.Tests
                 Assert.Equal(9, list.Items.Count);
                 Assert.Equal(points, chart.Series[0].Points.Count);
                 Assert.Equal(70, chart.Series[0].Points.Last().YValue);
+                Assert.Equal(3, list.Groups.Count);
+                // the forms' parameterless constructors show an empty organisation
+                new Forms.organisation_form().Dispose();
+                new organisation_form().Dispose();
             });
         }
 
@@ -176,7 +185,7 @@ namespace solsaLia.Tests
                 Assert.Equal(2, frm.Controls.Find("account_ctrl", true).Length);
 
                 ui.answer(ui.type("abc"));
-                Assert.Throws<System.Reflection.TargetInvocationException>(() => ui.call(frm, "newAccountToolStripComboBox_SelectedIndexChanged", null, EventArgs.Empty));
+                ui.call(frm, "newAccountToolStripComboBox_SelectedIndexChanged", null, EventArgs.Empty);
                 Assert.Equal(2, org.account_list.Count);
             });
         }

@@ -47,6 +47,7 @@ namespace solsaLia
 					System.Drawing.Brushes.Black,
 					new RectangleF(e.Bounds.X + this.ItemHeight, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), 
 					drawFormat);
+				drawFormat.Dispose();
 				
 				e.DrawFocusRectangle();
 			}

@@ -58,6 +58,7 @@ namespace solsaLia
                 // not an image was found.
                 e.Graphics.DrawString(Items[e.Index].ToString(), this.Font, Brushes.Black,
                     new RectangleF(e.Bounds.X + ComboBox.ItemHeight, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height), SFormat);
+                SFormat.Dispose();
                 e.DrawFocusRectangle();
             }
         }

@@ -88,6 +88,7 @@ namespace solsaLia
             companyStockListView.BeginUpdate();
 
             companyStockListView.Items.Clear();
+            companyStockListView.Groups.Clear();
 
             eManager.eManager e_manager = new eManager.eManager();
 
@@ -164,8 +165,9 @@ namespace solsaLia
             }
 
             //Update Header
-            todayCost = todayCost / todayIn;
-            yesterdayCost = yesterdayCost / yesterdayIn;
+            // A day with nothing in keeps a cost of 0 instead of dividing 0 by 0.
+            if (todayIn != 0) todayCost = todayCost / todayIn;
+            if (yesterdayIn != 0) yesterdayCost = yesterdayCost / yesterdayIn;
 
             today.Header = "Today (in=" + eManager.eManager.formatDouble(todayIn) + "    out=" + eManager.eManager.formatDouble(todayOut) + "    net=" + eManager.eManager.formatDouble(todayIn - todayOut) + "    cost=" + eManager.eManager.formatDouble(todayCost) + ")";
             yesterday.Header = "Yesterday (in=" + eManager.eManager.formatDouble(yesterdayIn) + "    out=" + eManager.eManager.formatDouble(yesterdayOut) + "    net=" + eManager.eManager.formatDouble(yesterdayIn - yesterdayOut) + "    cost=" + eManager.eManager.formatDouble(yesterdayCost) + ")";
@@ -188,7 +190,9 @@ namespace solsaLia
                 // Only tabs past the first three (General, Employee and Stock from the designer)
                 // are rebuilt on each refresh. Removing from the last index down keeps the
                 // remaining indices valid.
+                TabPage removed = companyTabControl.TabPages[i - 1];
                 companyTabControl.TabPages.RemoveAt(i - 1);
+                removed.Dispose();
             }
 
             //Add account
@@ -294,6 +298,7 @@ namespace solsaLia
             // View Stuff
             generalListView.BeginUpdate();
             generalListView.Items.Clear();
+            generalListView.Groups.Clear();
             
             ListViewGroup accountGroup = generalListView.Groups.Add("ACCOUNTS","Accounts");
 
@@ -338,8 +343,8 @@ namespace solsaLia
                 }
 
                 generalListView.Items.Add(accountGroupi);
-                generalListView.EndUpdate();
             }
+            generalListView.EndUpdate();
 
             ListViewGroup stockGroup = generalListView.Groups.Add("STOCK", "Company Stock");
 
@@ -583,9 +588,11 @@ namespace solsaLia
                 CultureInfo ci = new CultureInfo("en-US");
                 // Commas become dots and the text is parsed as en-US, so "12,5" and "12.5" both
                 // give 12.5. Text with both separators, such as "1,234.5", becomes "1.234.5" and
-                // does not parse.
+                // does not parse, and text that is not a number adds no account.
                 value = value.Replace(",",".");
-                double d = Convert.ToDouble(value, ci);
+                double d;
+                if (!double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, ci, out d))
+                    return;
 
                 e_manager.addAccount(m_company, currency, d);
 
@@ -602,7 +609,9 @@ namespace solsaLia
                 CultureInfo ci = new CultureInfo("en-US");
                 // Same parsing as for a new account: "12,5" and "12.5" both read as 12.5.
                 salary = salary.Replace(",", ".");
-                double d = Convert.ToDouble(salary, ci);
+                double d;
+                if (!double.TryParse(salary, NumberStyles.Float | NumberStyles.AllowThousands, ci, out d))
+                    return;
 
                 eManager.eManager e_manager = new eManager.eManager();
                 e_manager.addEmployee(m_company, name, d);
@@ -627,10 +636,10 @@ namespace solsaLia
             String strCustomOut = "";
             int cust = 0;
             if (Tools.InputBox("Modify Custom Points", "New custom points", ref strCustomOut) == DialogResult.OK)
-                if (int.TryParse(strCustomOut, out cust))
+                if (int.TryParse(strCustomOut, out cust) && cust >= customPointsProgressBar.Minimum && cust <= customPointsProgressBar.Maximum)
                 {
-                    // Input that is not an integer leaves the points as they were. The value must
-                    // also fit the bar's 0–100 range.
+                    // Input that is not an integer, or that does not fit the bar's 0–100 range,
+                    // leaves the points as they were.
                     m_company.customized_point = cust;
                     // The label shows the text as typed, not the parsed number.
                     customPointLbl.Text = strCustomOut;

@@ -80,7 +80,9 @@ namespace solsaLia
 
             for (int i = companyTabControl.TabCount ; i > 1; i--)
             {
+                TabPage removed = companyTabControl.TabPages[i-1];
                 companyTabControl.TabPages.RemoveAt(i-1);
+                removed.Dispose();
             }
 
             TabPage p;
@@ -140,6 +142,7 @@ namespace solsaLia
             generalListView.BeginUpdate();
 
             generalListView.Items.Clear();
+            generalListView.Groups.Clear();
 
             #region accounts
             ListViewGroup accountGroup = generalListView.Groups.Add("ACCOUNTS", "Accounts");
@@ -245,7 +248,10 @@ namespace solsaLia
             {
                 CultureInfo culture = new CultureInfo("en-US");
                 baseValue = baseValue.Replace(",", ".");
-                double d = Convert.ToDouble(baseValue, culture);
+                double d;
+                // Text that is not a number adds no account.
+                if (!double.TryParse(baseValue, NumberStyles.Float | NumberStyles.AllowThousands, culture, out d))
+                    return;
 
                 // insert account
                 m_eManager.addAccount(m_org, currencyValue, d);

@@ -14,11 +14,11 @@ namespace solsaLia
         /// Organisation shown by the form. Companies, accounts, stock, materials and shops are read
         /// from it on every refresh.
         /// </summary>
-        private organisation m_org;
+        private organisation m_org = new organisation();
         /// <summary>
         /// Currency list used for the currency icons and for every conversion to gold.
         /// </summary>
-        private currency_list m_cl;
+        private currency_list m_cl = new currency_list();
 
         public organisation_form()
         {
@@ -70,6 +70,7 @@ namespace solsaLia
             companyList.BeginUpdate();
 
             companyList.Items.Clear();
+            companyList.Groups.Clear();
 
             eManager.eManager mg = new solsaLia.eManager.eManager();
 

@@ -46,6 +46,7 @@ namespace solsaLia
 
             reportListView.Columns.Clear();
             reportListView.Items.Clear();
+            reportListView.Groups.Clear();
             reportChart.Legends.Clear();
             reportChart.Series.Clear();
 

@@ -117,9 +117,9 @@ namespace solsaLia.eManager
             try
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(organisation));
-                TextReader textReader = new StreamReader(filename);
-                organisation o = (organisation)xmlSerializer.Deserialize(textReader);
-                textReader.Close();
+                organisation o;
+                using (TextReader textReader = new StreamReader(filename))
+                    o = (organisation)xmlSerializer.Deserialize(textReader);
 
                 ret_org = o;
             }
@@ -137,9 +137,9 @@ namespace solsaLia.eManager
             try
             {
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(currency_list));
-                TextReader textReader = new StreamReader(filename);
-                currency_list c = (currency_list)xmlSerializer.Deserialize(textReader);
-                textReader.Close();
+                currency_list c;
+                using (TextReader textReader = new StreamReader(filename))
+                    c = (currency_list)xmlSerializer.Deserialize(textReader);
 
                 ret_cl = c;
             }
@@ -612,8 +612,9 @@ namespace solsaLia.eManager
             if (!solsaLiaRules.isMaterialCompanyType(c.type))
                 val_material_used = useMaterials(c, solsaLiaRules.getCompanyRawType(c.type), material_used);
             // Unit cost of the new lot is labour plus material per unit. Example: salary 5, 8
-            // hours, 10 units, materials worth 20 gives 40/10 + 20/10 = 6.
-            addStock(c, e, dt, w.product_created, salary * hours/w.product_created + val_material_used/w.product_created);
+            // hours, 10 units, materials worth 20 gives 40/10 + 20/10 = 6. A work that produced
+            // nothing adds an empty lot at no unit cost.
+            addStock(c, e, dt, w.product_created, w.product_created == 0 ? 0 : salary * hours/w.product_created + val_material_used/w.product_created);
 
             //add money to employee
             account acc = getAccount(c, Guid.Parse(c.default_account));

@@ -174,14 +174,15 @@ namespace solsaLia.eObj
 
         #region INotifyPropertyChanged Members
         /// <summary>
-        /// This event hides person.PropertyChanged. The inherited id and name setters raise the
-        /// base event. Handlers attached through an employee reference or through
-        /// INotifyPropertyChanged get only salary_list, date_in and date_out.
+        /// This event hides person.PropertyChanged. OnPropertyChanged overrides the base one and
+        /// raises both events, so handlers attached through a person or an employee reference, or
+        /// through INotifyPropertyChanged, get every property, id and name included.
         /// </summary>
         public new event PropertyChangedEventHandler PropertyChanged;
 
-        public new virtual void OnPropertyChanged(string propertyName)
+        public override void OnPropertyChanged(string propertyName)
         {
+            base.OnPropertyChanged(propertyName);
             PropertyChangedEventHandler changed = PropertyChanged;
             if (changed != null)
                 changed(this, new PropertyChangedEventArgs(propertyName));

@@ -77,9 +77,8 @@ namespace solsaLia.eObj {
         }
     }
     /// <summary>
-    /// shop_stock hides both the event and OnPropertyChanged with new rather than overriding them.
-    /// Setters inherited from stock still call stock.OnPropertyChanged and raise the event in
-    /// stock. unit_price raises only this class's event.
+    /// shop_stock hides the event with new and overrides OnPropertyChanged, which raises both
+    /// events, so setters inherited from stock and unit_price reach the listeners of either.
     /// </summary>
     public class shop_stock : stock, global::System.ComponentModel.INotifyPropertyChanged {
         private double unit_priceField;
@@ -96,11 +95,11 @@ namespace solsaLia.eObj {
         }
         /// <summary>
         /// The class lists INotifyPropertyChanged again, so a listener attached through that
-        /// interface gets this event. It hears unit_price changes but none of the inherited
-        /// properties.
+        /// interface gets this event. It hears unit_price changes and the inherited properties.
         /// </summary>
         public new event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
-        public new virtual void OnPropertyChanged(string propertyName) {
+        public override void OnPropertyChanged(string propertyName) {
+            base.OnPropertyChanged(propertyName);
             global::System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
             if ((propertyChanged != null)) {
                 propertyChanged(this, new global::System.ComponentModel.PropertyChangedEventArgs(propertyName));

@@ -335,8 +335,10 @@ namespace solsaLia.eApi
             myXMLQuery.Load(myXML);
             myXML.Close();
 
-            // Only the first offer in the feed is read for its price and amount.
+            // Only the first offer in the feed is read for its price and amount. With no offer,
+            // volume and unit_price stay 0.
             XmlNode myNode = myXMLQuery.SelectSingleNode("offers/offer");
+            if (myNode == null) return (true);
 
             XmlNode myPriceNode = myNode.SelectSingleNode("price");
 

@@ -699,8 +699,20 @@ namespace solsaLia.Forms
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error loading company : " + ex.Message, "Error", MessageBoxButtons.OK,
-                                MessageBoxIcon.Error);
+                // The error is said on the UI thread, which then lets the user load again, unless
+                // the dialog was closed meanwhile.
+                if (!IsDisposed)
+                {
+                    Invoke((MethodInvoker)delegate
+                    {
+                        MessageBox.Show("Error loading company : " + ex.Message, "Error", MessageBoxButtons.OK,
+                                        MessageBoxIcon.Error);
+                        loadCmd.Text = "Load from eRepublik";
+                        Cursor = Cursors.Default;
+                        loadCmd.Enabled = true;
+                        companyIdTxt.Enabled = true;
+                    });
+                }
             }
         }
     }

@@ -114,6 +114,7 @@ namespace solsaLia.Forms
         {
             companyStockListView.BeginUpdate();
             companyStockListView.Items.Clear();
+            companyStockListView.Groups.Clear();
             eManager.eManager eManager = new eManager.eManager();
             double volume_inJ,volume_outJ,cost_J, volume_inAJ, volume_outAJ, cost_AJ, volume_inBJ, volume_outBJ = 0;
             volume_inJ = volume_outJ = cost_J = volume_inAJ = volume_outAJ = cost_AJ = volume_inBJ = volume_outBJ = 0;
@@ -210,6 +211,7 @@ namespace solsaLia.Forms
                 if (!t.Tag.ToString().StartsWith("static"))
                 {
                     companyTabControl.TabPages.Remove(t);
+                    t.Dispose();
                 }
             }
             TabPage newPage;
@@ -277,6 +279,7 @@ namespace solsaLia.Forms
             }
             generalListView.BeginUpdate();
             generalListView.Items.Clear();
+            generalListView.Groups.Clear();
             ListViewGroup grp = generalListView.Groups.Add("ACCOUNTS", "Accounts");
             double amount, goldAmount, last_amount, last_goldAmount;
             ListViewItem item;
@@ -314,8 +317,8 @@ namespace solsaLia.Forms
                     item.Font = new Font(item.Font.FontFamily, item.Font.Size, FontStyle.Bold);
                 }
                 generalListView.Items.Add(item);
-                generalListView.EndUpdate();
             }
+            generalListView.EndUpdate();
 
             //**************** STOCK ************************
             grp = generalListView.Groups.Add("STOCK", "Company Stock");
@@ -561,12 +564,17 @@ namespace solsaLia.Forms
         {
             this.Cursor = Cursors.WaitCursor;
             syncPB.Image = pics.LOADER_SMALL;
-            // The worker thread is started only when an API id is known.
+            // The worker thread is started only when an API id is known; without one the icon
+            // and cursor are put back at once.
             if (m_company.api_id != null && m_company.api_id != "")
             {
                 m_RefreshEmployeeThread = new Thread(new ParameterizedThreadStart(this.RefreshEmployeeList));
                 // The id is passed as an object and cast back to string in RefreshEmployeeList.
                 m_RefreshEmployeeThread.Start(m_company.api_id);
+            }
+            else
+            {
+                RefreshEmployeeListStopped(false);
             }
            
         }

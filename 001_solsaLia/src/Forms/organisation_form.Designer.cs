@@ -15,8 +15,8 @@ namespace solsaLia.Forms
 
         #region private members
 
-        private organisation m_org;
-        private currency_list m_cl;
+        private organisation m_org = new organisation();
+        private currency_list m_cl = new currency_list();
 
         #endregion
 

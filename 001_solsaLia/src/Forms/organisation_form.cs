@@ -65,8 +65,9 @@ namespace solsaLia.Forms
             double TotalStock = 0;
 
             companyList.BeginUpdate();
-            // Clearing first keeps a refresh from appending duplicate rows.
+            // Clearing first keeps a refresh from appending duplicate rows and groups.
             companyList.Items.Clear();
+            companyList.Groups.Clear();
 
             eManager.eManager mgr = new eManager.eManager();
             this.lblOrgName.Text = m_org.name;

@@ -79,12 +79,11 @@ namespace solsaLia.Patchs
         /// </summary>
         private bool _patch2(eObj.organisation org, updateCaller upd_caller)
         {
+            string api_id = "";
             if (org.api_id == null || org.api_id == "")
             {
-                string api_id = "";
-                if (Tools.InputBox("eAPI - " + org.name + " user ID", "We don't have your user api ID. Please enter it :", ref api_id) == DialogResult.OK)
-                    org.api_id = api_id;
-                else
+                // The id is kept only once its profile is found, so a run that fails asks again.
+                if (Tools.InputBox("eAPI - " + org.name + " user ID", "We don't have your user api ID. Please enter it :", ref api_id) != DialogResult.OK)
                     return false;
             }
             else
@@ -97,9 +96,10 @@ namespace solsaLia.Patchs
             eManager.eManager man = new eManager.eManager();
             eApi.api api = new eApi.api();
             upd_caller("getting user profile from eApi");
-            eApi.apiEmployee aemp = api.loadCitizenFromWeb(org.api_id, "");
+            eApi.apiEmployee aemp = api.loadCitizenFromWeb(api_id, "");
             if (aemp == null)
                 return false;
+            org.api_id = api_id;
             foreach (eObj.company cmp in org.company_list)
             {
                 // Each company must hold the user as an unfireable employee with a zero salary
@@ -116,8 +116,8 @@ namespace solsaLia.Patchs
                     emp.date_in = DateTime.Now;
                     eObj.salary sal = new eObj.salary();
                     sal.date = DateTime.Now;
-                    // This salary is never attached to the new employee.
                     sal.value = 0;
+                    emp.salary_list.Add(sal);
                     cmp.employee_list.Add(emp);
                 }
                 else
