@@ -590,8 +590,8 @@ namespace solsaLia
                 // give 12.5. Text with both separators, such as "1,234.5", becomes "1.234.5" and
                 // does not parse, and text that is not a number adds no account.
                 value = value.Replace(",",".");
-                double d;
-                if (!double.TryParse(value, NumberStyles.Float | NumberStyles.AllowThousands, ci, out d))
+                double d = Tools.ParseDouble(value);
+                if (double.IsNaN(d))
                     return;
 
                 e_manager.addAccount(m_company, currency, d);
@@ -609,8 +609,8 @@ namespace solsaLia
                 CultureInfo ci = new CultureInfo("en-US");
                 // Same parsing as for a new account: "12,5" and "12.5" both read as 12.5.
                 salary = salary.Replace(",", ".");
-                double d;
-                if (!double.TryParse(salary, NumberStyles.Float | NumberStyles.AllowThousands, ci, out d))
+                double d = Tools.ParseDouble(salary);
+                if (double.IsNaN(d))
                     return;
 
                 eManager.eManager e_manager = new eManager.eManager();

@@ -248,9 +248,9 @@ namespace solsaLia
             {
                 CultureInfo culture = new CultureInfo("en-US");
                 baseValue = baseValue.Replace(",", ".");
-                double d;
                 // Text that is not a number adds no account.
-                if (!double.TryParse(baseValue, NumberStyles.Float | NumberStyles.AllowThousands, culture, out d))
+                double d = Tools.ParseDouble(baseValue);
+                if (double.IsNaN(d))
                     return;
 
                 // insert account
