@@ -121,7 +121,7 @@ namespace solsaLia.Tests
             string bin = Path.Combine(dir, "bin", "Debug");
             Directory.CreateDirectory(bin);
             Directory.CreateDirectory(Path.Combine(dir, "xml"));
-            string src = Path.Combine(feed_fixture.root, "009_TestConsoleApp");
+            string src = Path.Combine(feed_fixture.root, "TestConsoleApp");
             foreach (string f in Directory.GetFiles(Path.Combine(src, "bin", "Debug")))
                 File.Copy(f, Path.Combine(bin, Path.GetFileName(f)));
             string file = Path.Combine(dir, "xml", "currency.xml");

@@ -138,7 +138,7 @@ namespace solsaLia.Tests
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(Path.Combine(dir, "bin", "Debug"));
             Directory.CreateDirectory(Path.Combine(dir, "xml"));
-            foreach (string f in Directory.GetFiles(Path.Combine(feed_fixture.root, "001_solsaLia", "xml")))
+            foreach (string f in Directory.GetFiles(Path.Combine(feed_fixture.root, "solsaLia", "xml")))
                 File.Copy(f, Path.Combine(dir, "xml", Path.GetFileName(f)));
             Environment.CurrentDirectory = Path.Combine(dir, "bin", "Debug");
             return dir;
