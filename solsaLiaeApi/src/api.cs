@@ -69,19 +69,19 @@ namespace solsaLia.eApi
 
                 // Get Countries
                 if (caller != null) caller("Loading Countries. It may take 1min");
-                System.Net.HttpWebRequest myHttpWebRequest_1 = (HttpWebRequest)WebRequest.Create("http://api.erepublik.com/v2/feeds/countries");
+                System.Net.HttpWebRequest myCountryHttpWebRequest = (HttpWebRequest)WebRequest.Create("http://api.erepublik.com/v2/feeds/countries");
                 // Both the connection timeout and the stream read timeout are one minute, in
                 // milliseconds, because the countries feed can be slow.
-                myHttpWebRequest_1.Timeout = 60000; //1min
-                myHttpWebRequest_1.ReadWriteTimeout = 60000; //1min
+                myCountryHttpWebRequest.Timeout = 60000; //1min
+                myCountryHttpWebRequest.ReadWriteTimeout = 60000; //1min
 
-                HttpWebResponse myHttpWebResponse_1 = (HttpWebResponse)myHttpWebRequest_1.GetResponse();
+                HttpWebResponse myCountryHttpWebResponse = (HttpWebResponse)myCountryHttpWebRequest.GetResponse();
 
-                System.Xml.XmlTextReader myXML1 = new System.Xml.XmlTextReader(myHttpWebResponse_1.GetResponseStream());
-                myXML1.XmlResolver = null;
+                System.Xml.XmlTextReader myCountryXML = new System.Xml.XmlTextReader(myCountryHttpWebResponse.GetResponseStream());
+                myCountryXML.XmlResolver = null;
                 System.Xml.XmlDocument CountryXML = new System.Xml.XmlDocument();
-                CountryXML.Load(myXML1);
-                myXML1.Close();
+                CountryXML.Load(myCountryXML);
+                myCountryXML.Close();
 
                 // Get Company
 
@@ -118,16 +118,15 @@ namespace solsaLia.eApi
                 myNode = myXMLQuery.SelectSingleNode("company/industry/id");
                 comp.type = this.getCompanyTypeFromApiId(myNode.InnerText);
 
-                String status = myNode.InnerText; //store for future use
                 comp.customized_point = 0;
                 Dictionary<String, String> customPointsTab = new Dictionary<string, string>();
                 myNode = myXMLQuery.SelectSingleNode("company/customization");
-                foreach (XmlNode myCustomizatioNoNode in myNode.ChildNodes)
+                foreach (XmlNode myCustomizationNode in myNode.ChildNodes)
                 {
                     // Empty customization values are skipped in the sum but are still recorded in
                     // the table. A duplicate element name would make Add throw.
-                    if (myCustomizatioNoNode.InnerText != "") comp.customized_point += int.Parse(myCustomizatioNoNode.InnerText, ci);
-                    customPointsTab.Add(myCustomizatioNoNode.Name, myCustomizatioNoNode.InnerText);
+                    if (myCustomizationNode.InnerText != "") comp.customized_point += int.Parse(myCustomizationNode.InnerText, ci);
+                    customPointsTab.Add(myCustomizationNode.Name, myCustomizationNode.InnerText);
                 }
                 // A company with no customization points is stored with 1 point, never 0, so it
                 // does not end up at a minimum level of 1.
@@ -270,7 +269,7 @@ namespace solsaLia.eApi
             url = url.Replace("<industry_id>", industry_id);
             url = url.Replace("<country_id>", country_id);
 
-            // The estates, food, temporary and house types use no attributes. Hospital adds the
+            // The grain, iron, oil and stone types use no attributes. food adds the
             // company's "health" customization value as a path segment, so the dictionary must
             // contain that key, or a KeyNotFoundException is thrown. The other listed types use
             // no attributes either. Any type not listed returns before a request is sent.
@@ -323,13 +322,13 @@ namespace solsaLia.eApi
 
             Console.WriteLine("Getting Market : " + url);
 
-            System.Net.HttpWebRequest myHttpWebRequest_1 = (HttpWebRequest)WebRequest.Create(url);
-            myHttpWebRequest_1.Timeout = 60000; //1min
-            myHttpWebRequest_1.ReadWriteTimeout = 60000; //1min
+            System.Net.HttpWebRequest myHttpWebRequest = (HttpWebRequest)WebRequest.Create(url);
+            myHttpWebRequest.Timeout = 60000; //1min
+            myHttpWebRequest.ReadWriteTimeout = 60000; //1min
 
-            HttpWebResponse myHttpWebResponse_1 = (HttpWebResponse)myHttpWebRequest_1.GetResponse();
+            HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse();
 
-            System.Xml.XmlTextReader myXML = new System.Xml.XmlTextReader(myHttpWebResponse_1.GetResponseStream());
+            System.Xml.XmlTextReader myXML = new System.Xml.XmlTextReader(myHttpWebResponse.GetResponseStream());
             myXML.XmlResolver = null;
             System.Xml.XmlDocument myXMLQuery = new System.Xml.XmlDocument();
             myXMLQuery.Load(myXML);
@@ -354,7 +353,7 @@ namespace solsaLia.eApi
 
         /// <summary>
         /// This maps the feed's industry id to the local company type. Any id not listed, including
-        /// an empty string, falls back to Luxury.
+        /// an empty string, falls back to weapons.
         /// </summary>
         private solsaLia.eObj.company_type_enum getCompanyTypeFromApiId(String id)
         {
@@ -389,13 +388,13 @@ namespace solsaLia.eApi
 
             // Get Citizen
 
-            System.Net.HttpWebRequest myHttpWebRequest_1 = (HttpWebRequest)WebRequest.Create(url);
-            myHttpWebRequest_1.Timeout = 60000; //1min
-            myHttpWebRequest_1.ReadWriteTimeout = 60000; //1min
+            System.Net.HttpWebRequest myHttpWebRequest = (HttpWebRequest)WebRequest.Create(url);
+            myHttpWebRequest.Timeout = 60000; //1min
+            myHttpWebRequest.ReadWriteTimeout = 60000; //1min
 
-            HttpWebResponse myHttpWebResponse_1 = (HttpWebResponse)myHttpWebRequest_1.GetResponse();
+            HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse();
 
-            System.Xml.XmlTextReader myXML = new System.Xml.XmlTextReader(myHttpWebResponse_1.GetResponseStream());
+            System.Xml.XmlTextReader myXML = new System.Xml.XmlTextReader(myHttpWebResponse.GetResponseStream());
             myXML.XmlResolver = null;
             System.Xml.XmlDocument CitizenXML = new System.Xml.XmlDocument();
             CitizenXML.Load(myXML);

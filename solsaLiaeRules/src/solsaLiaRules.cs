@@ -24,8 +24,8 @@ namespace solsaLia.eRules
         }
 
         /// <summary>
-        /// Output multiplier per company type. Bauxite_MineCorp is the only one below 1 (0.3).
-        /// Motor_shop and the two factories are far higher (25 and 115).
+        /// Output multiplier per company type. food is the only one below 1 (0.3). house,
+        /// defense_system and hospital are far higher (25 and 115).
         /// </summary>
         public static double getProductModifier(solsaLia.eObj.company_type_enum company_type)
         {
@@ -71,7 +71,7 @@ namespace solsaLia.eRules
         }
 
         /// <summary>
-        /// True only for Grain_Farm, Cattle_Ranch, Orchard and Probing. Every other type, including
+        /// True only for grain, oil, iron and stone. Every other type, including
         /// any added later, returns false.
         /// </summary>
         public static bool isMaterialCompanyType(solsaLia.eObj.company_type_enum company_type)
@@ -98,36 +98,35 @@ namespace solsaLia.eRules
         }
 
         /// <summary>
-        /// Raw material handled by a company type. Types not listed, and Bauxite_MineCorp, get the
-        /// enum value 0.
+        /// Raw material handled by a company type. Types not listed, and food, get Grain.
         /// </summary>
         public static solsaLia.eObj.material_type_enum getCompanyRawType(solsaLia.eObj.company_type_enum company_type)
         {
-            solsaLia.eObj.material_type_enum mcompany_type = 0;
+            solsaLia.eObj.material_type_enum raw_type = solsaLia.eObj.material_type_enum.Grain;
             switch (company_type)
             {
                 case solsaLia.eObj.company_type_enum.food:
-                    mcompany_type = 0;
+                    raw_type = solsaLia.eObj.material_type_enum.Grain;
                     break;
                 case solsaLia.eObj.company_type_enum.moving_tickets:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Oil;
+                    raw_type = solsaLia.eObj.material_type_enum.Oil;
                     break;
                 case solsaLia.eObj.company_type_enum.weapons:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Iron;
+                    raw_type = solsaLia.eObj.material_type_enum.Iron;
                     break;
                 case solsaLia.eObj.company_type_enum.house:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Stone;
+                    raw_type = solsaLia.eObj.material_type_enum.Stone;
                     break;
                 case solsaLia.eObj.company_type_enum.defense_system:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Stone;
+                    raw_type = solsaLia.eObj.material_type_enum.Stone;
                     break;
                 case solsaLia.eObj.company_type_enum.hospital:
-                    mcompany_type = solsaLia.eObj.material_type_enum.Stone;
+                    raw_type = solsaLia.eObj.material_type_enum.Stone;
                     break;
                 default: break;
             }
 
-            return mcompany_type;
+            return raw_type;
         }
 
         /// <summary>
@@ -180,7 +179,7 @@ namespace solsaLia.eRules
         /// </summary>
         public static int getMaterialUse(solsaLia.eObj.company_type_enum company_type, int custom_points)
         {
-            // Bauxite_MineCorp uses 0.3 units per point (20 -> 6, 80 -> 24), in steps of 20. This
+            // food uses 0.3 units per point (20 -> 6, 80 -> 24), in steps of 20. This
             // matches its 0.3 product modifier.
             if (company_type == solsaLia.eObj.company_type_enum.food)
             {
@@ -197,7 +196,7 @@ namespace solsaLia.eRules
             else if (company_type == solsaLia.eObj.company_type_enum.moving_tickets)
             {
 
-                // Logging_camp steps by 40 points at 1.5 units per point (40 -> 60, 160 -> 240).
+                // moving_tickets steps by 40 points at 1.5 units per point (40 -> 60, 160 -> 240).
                 // The fallback is 300.
                 if (custom_points == 40)
                     return 60;
@@ -211,7 +210,7 @@ namespace solsaLia.eRules
             }
             else if (company_type == solsaLia.eObj.company_type_enum.house)
             {
-                // Motor_shop uses 18.75 units per point (40 -> 750, 160 -> 3000). The fallback is
+                // house uses 18.75 units per point (40 -> 750, 160 -> 3000). The fallback is
                 // 3750.
                 if (custom_points == 40)
                     return 750;
@@ -225,7 +224,7 @@ namespace solsaLia.eRules
             }
             else if (company_type == solsaLia.eObj.company_type_enum.weapons)
             {
-                // Ironmore_Mine uses the same tiers as Logging_camp.
+                // weapons uses the same tiers as moving_tickets.
                 if (custom_points == 40)
                     return 60;
                 if (custom_points == 80)
@@ -238,7 +237,7 @@ namespace solsaLia.eRules
             }
             else if (company_type == solsaLia.eObj.company_type_enum.defense_system)
             {
-                // Motor_factory and Bridge_factory share the same table, 86.25 units per point (40
+                // defense_system and hospital share the same table, 86.25 units per point (40
                 // -> 3450). Changing one does not change the other.
                 if (custom_points == 40)
                     return 3450;
