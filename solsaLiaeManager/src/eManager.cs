@@ -311,7 +311,6 @@ namespace solsaLia.eManager
                 if (m.material_type == material_type)
                 {
                     var orderStock = m.materials
-                        .Cast<material>()
                         .Where(ms => ms.volume_out < ms.volume_in)
                         .OrderBy(ms => ms.date);
 
@@ -399,7 +398,6 @@ namespace solsaLia.eManager
         {
             double productVolume = volume;
             var orderStock = c.company_stock
-                .Cast<stock>()
                 .Where(s => s.volume_out < s.volume_in)
                 .OrderBy(s => s.date);
 
@@ -431,7 +429,7 @@ namespace solsaLia.eManager
 
             foreach (stock s in c.company_stock)
             {
-                val += (s.volume_in - s.volume_out) * (double)s.production_cost;
+                val += (s.volume_in - s.volume_out) * s.production_cost;
             }
 
             return val;
@@ -444,7 +442,7 @@ namespace solsaLia.eManager
         public stock getStock(company c, employee e, DateTime d)
         {
             var retStock =
-                from s in c.company_stock.Cast<stock>()
+                from s in c.company_stock
                 where s.employee == e.id && s.date.Date == d.Date
                 select s;
 
@@ -502,7 +500,7 @@ namespace solsaLia.eManager
         public employee getEmployeeByApiId(company comp, string emp_api_id, bool bIn)
         {
             var empList=
-                from e in comp.employee_list.Cast<employee>()
+                from e in comp.employee_list
                 where (bIn && !e.date_out.HasValue || !bIn) && e.api_id == emp_api_id && e.deleted == false
                 orderby e.date_in descending, e.date_out
                 select e;
@@ -558,7 +556,7 @@ namespace solsaLia.eManager
         public double getEmployeeSalary(employee e)
         {
             var sals = 
-                from s in e.salary_list.Cast<salary>()
+                from s in e.salary_list
                 orderby s.date descending
                 select s;
 
@@ -573,14 +571,14 @@ namespace solsaLia.eManager
         /// <returns></returns>
         public work getEmployeeLastWork(company c, employee e)
         {
-            var worlList =
-                from w in c.work_list.Cast<work>()
+            var workList =
+                from w in c.work_list
                 where w.employee == e.id
                 orderby w.date descending
                 select w;
 
-            if (worlList.Count() > 0)
-                return worlList.First();
+            if (workList.Count() > 0)
+                return workList.First();
             return null;
         }
 
@@ -638,7 +636,7 @@ namespace solsaLia.eManager
             dt2 = dt2.AddDays(1);
             dt2 = dt2.AddTicks(-1);
             var pqs = 
-                from w in c.work_list.Cast<work>()
+                from w in c.work_list
                 where
                     w.date >= dt1 && w.date <= dt2 && w.employee==e.id
                 select w.productivity;
@@ -653,7 +651,7 @@ namespace solsaLia.eManager
             dt2 = dt2.AddDays(1);
             dt2 = dt2.AddTicks(-1);
             var pqs =
-                from w in c.work_list.Cast<work>()
+                from w in c.work_list
                 where
                     w.date >= dt1 && w.date <= dt2 && w.employee == e.id
                 select w.product_created;
@@ -807,7 +805,7 @@ namespace solsaLia.eManager
             dt2 = dt2.AddDays(1);
             dt2 = dt2.AddTicks(-1);
             var vals = 
-                from t in acc.transaction_list.Cast<transaction>()
+                from t in acc.transaction_list
                 where t.Date <= dt2
                 select t.Value;
 
@@ -820,7 +818,7 @@ namespace solsaLia.eManager
         public double getAccountValue(account acc, DateTime dt_deb, DateTime dt_fin)
         {
             var vals = 
-                from t in acc.transaction_list.Cast<transaction>()
+                from t in acc.transaction_list
                 where t.Date >= dt_deb && t.Date <= dt_fin
                 select t.Value;
 
@@ -834,7 +832,7 @@ namespace solsaLia.eManager
         public double getAccountSellVolumeValue(account acc, DateTime dt_deb, DateTime dt_fin)
         {
             var vals =
-                from t in acc.transaction_list.Cast<transaction>()
+                from t in acc.transaction_list
                 where  
                     t.Date.Date >= dt_deb.Date && t.Date.Date <= dt_fin.Date &&
                     t.Type == transaction_type.Sell && t.Volume.HasValue
@@ -846,7 +844,7 @@ namespace solsaLia.eManager
         public double getAccountSellValue(account acc, DateTime dt_deb, DateTime dt_fin)
         {
             var vals =
-                from t in acc.transaction_list.Cast<transaction>()
+                from t in acc.transaction_list
                 where
                     t.Date.Date >= dt_deb.Date && t.Date.Date <= dt_fin.Date &&
                     t.Type == transaction_type.Sell 
@@ -925,7 +923,7 @@ namespace solsaLia.eManager
                 {
                     double newVolumeProduct = 0;
                     var stockShops =
-                        from ss in shp.stocks.Cast<shop_stock>()
+                        from ss in shp.stocks
                         where ss.volume_out < ss.volume_in
                         orderby ss.date
                         select ss;
@@ -952,7 +950,7 @@ namespace solsaLia.eManager
                         // Example: 7 returned with newest lots having 5 and 4 out gives 0 and 2
                         // out.
                         var stockProducts =
-                            from st in comp.company_stock.Cast<stock>()
+                            from st in comp.company_stock
                             where st.volume_out > 0
                             orderby st.date descending
                             select st;
@@ -1019,7 +1017,7 @@ namespace solsaLia.eManager
         public double getShopPrice(shop s)
         {
             var vals = 
-                from ss in s.stocks.Cast<shop_stock>()
+                from ss in s.stocks
                 orderby ss.date descending
                 select ss.unit_price;
 
@@ -1074,7 +1072,6 @@ namespace solsaLia.eManager
                 if (s.currency == cur)
                 {
                     var orderStock = s.stocks
-                        .Cast<shop_stock>()
                         .Where(ss => ss.volume_out < ss.volume_in)
                         .OrderBy(ss => ss.date);
 
@@ -1121,7 +1118,7 @@ namespace solsaLia.eManager
                 if (c.short_name == fromCurrency)
                 {
                     var vals = 
-                        from cv in c.values_list.Cast<currency_value>()
+                        from cv in c.values_list
                             orderby cv.date descending
                             select cv;
                     // First throws when the currency exists but has no value yet.
@@ -1210,7 +1207,7 @@ namespace solsaLia.eManager
         public currency_value getLastCurrencyValue(currency c)
         {
             var vals = 
-                from cv in c.values_list.Cast<currency_value>()
+                from cv in c.values_list
                 orderby cv.date descending
                 select cv;
 
@@ -1237,11 +1234,10 @@ namespace solsaLia.eManager
                 double val_GOLD = 0;
                 foreach(account acc in o.account_list)
                 {
-                    account accAccount = acc;
                     double val_d = 0;
-                    val_d += getAccountValue(accAccount, dt);
-                    if (accAccount.currency != "GLD")
-                        val_GOLD += currencyToGOLD(cl, accAccount.currency, val_d);
+                    val_d += getAccountValue(acc, dt);
+                    if (acc.currency != "GLD")
+                        val_GOLD += currencyToGOLD(cl, acc.currency, val_d);
                     else
                         val_GOLD += val_d;
                 }
@@ -1250,11 +1246,10 @@ namespace solsaLia.eManager
                 {
                     foreach (account acc in comp.account_list)
                     {
-                        account accAccount = acc;
                         double val_d = 0;
-                        val_d += getAccountValue(accAccount, dt);
-                        if (accAccount.currency != "GLD")
-                            val_GOLD += currencyToGOLD(cl, accAccount.currency, val_d);
+                        val_d += getAccountValue(acc, dt);
+                        if (acc.currency != "GLD")
+                            val_GOLD += currencyToGOLD(cl, acc.currency, val_d);
                         else
                             val_GOLD += val_d;
                     }
@@ -1280,11 +1275,10 @@ namespace solsaLia.eManager
                     double val_GOLD = 0;
                     foreach (account acc in c.account_list)
                     {
-                        account accAccount = acc;
                         double val_d = 0;
-                        val_d += getAccountValue(accAccount, dt);
-                        if (accAccount.currency != "GLD")
-                            val_GOLD += currencyToGOLD(cl, accAccount.currency, val_d);
+                        val_d += getAccountValue(acc, dt);
+                        if (acc.currency != "GLD")
+                            val_GOLD += currencyToGOLD(cl, acc.currency, val_d);
                         else
                             val_GOLD += val_d;
                     }
@@ -1308,11 +1302,10 @@ namespace solsaLia.eManager
             {
                 double val_GOLD = 0;
                 foreach(account acc in o.account_list){
-                    account accAccount = acc;
                     double val_d = 0;
-                    val_d += getAccountValue(accAccount, dt);
-                    if (accAccount.currency != "GLD")
-                        val_GOLD += currencyToGOLD(cl,accAccount.currency, val_d);
+                    val_d += getAccountValue(acc, dt);
+                    if (acc.currency != "GLD")
+                        val_GOLD += currencyToGOLD(cl,acc.currency, val_d);
                     else
                         val_GOLD += val_d;
                 }
