@@ -155,9 +155,8 @@ namespace solsaLia
         private void RefreshAll()
         {
             companiesToolStripMenuItem.DropDownItems.Clear();
-            foreach (company c in m_org.company_list)
+            foreach (company cmp in m_org.company_list)
             {
-                company cmp = c;
                 ToolStripMenuItem item = new ToolStripMenuItem(cmp.name, Tools.GetCompanyTypeImage(cmp.type), (s, e) => ShowChild(new Forms.company_form(cmp, m_cl)));
                 item.Name = "company_" + cmp.id;
                 companiesToolStripMenuItem.DropDownItems.Add(item);

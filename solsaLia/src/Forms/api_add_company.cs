@@ -640,10 +640,10 @@ namespace solsaLia.Forms
 
             rawTableLayoutPanelExtended.Controls.Clear();
             double val_stock = mng.getStockCount(c);
-            var val_coutnry_ctrl = new small_raw_ctrl(validateCustomControls, c.type);
-            val_coutnry_ctrl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            val_coutnry_ctrl.setValue(val_stock);
-            rawTableLayoutPanelExtended.Controls.Add(val_coutnry_ctrl);
+            var val_product_ctrl = new small_raw_ctrl(validateCustomControls, c.type);
+            val_product_ctrl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            val_product_ctrl.setValue(val_stock);
+            rawTableLayoutPanelExtended.Controls.Add(val_product_ctrl);
 
             foreach (material_stock val_ms in c.material_list)
             {

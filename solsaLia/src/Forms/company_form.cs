@@ -54,7 +54,7 @@ namespace solsaLia.Forms
 
 
          }
-        private void RefreshEmployeeTab2()
+        private void RefreshEmployeeTab()
         {
             employeetableLayoutPanelExtended.SuspendLayout();
             // Disposing a child control also removes it from its parent's Controls collection, so
@@ -239,25 +239,25 @@ namespace solsaLia.Forms
             }
 
             eManager.eManager em;
-            TabPage newPage2;
+            TabPage newRawPage;
             raw_ctrl rawCtrl;
             foreach (material_stock ms in m_company.material_list)
             {
                 em = new eManager.eManager();
-                newPage2 = new TabPage();
-                newPage2.Text = "Raw " + ms.material_type.ToString();
-                newPage2.Tag = "raw" + ms.material_type.ToString() + "Tab";
-                newPage2.BackColor = Color.White;
+                newRawPage = new TabPage();
+                newRawPage.Text = "Raw " + ms.material_type.ToString();
+                newRawPage.Tag = "raw" + ms.material_type.ToString() + "Tab";
+                newRawPage.BackColor = Color.White;
                 // Raw material controls use the default account's currency, not one per material.
                 rawCtrl=new raw_ctrl(m_company, em.getAccount(m_company, Guid.Parse(m_company.default_account)).currency, ms.material_type, m_cl);
                 rawCtrl.Top = 7;
                 rawCtrl.Left = 7;
-                rawCtrl.Width = newPage2.Width - 13;
-                rawCtrl.Height = newPage2.Height - 13;
+                rawCtrl.Width = newRawPage.Width - 13;
+                rawCtrl.Height = newRawPage.Height - 13;
                 rawCtrl.Margin = new Padding(3,3,3,3);
                 rawCtrl.Anchor = (((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left | AnchorStyles.Right));
-                newPage2.Controls.Add(rawCtrl);
-                companyTabControl.TabPages.Add(newPage2);
+                newRawPage.Controls.Add(rawCtrl);
+                companyTabControl.TabPages.Add(newRawPage);
 
             }
             companyTabControl.Visible = true;
@@ -485,7 +485,7 @@ namespace solsaLia.Forms
             RefreshGeneralTab();
             InitGraph();
             RefreshStockTab();
-            RefreshEmployeeTab2();
+            RefreshEmployeeTab();
             RefreshShopTab();
         }
         /// <summary>
@@ -520,7 +520,7 @@ namespace solsaLia.Forms
                     emplApi = eApi.loadCitizenFromWeb(empl_id, "");
                     empl = new employee();
                     empl.id = Guid.NewGuid().ToString();
-                    empl.name = (emplApi).name;
+                    empl.name = emplApi.name;
                     empl.date_in = DateTime.Now;
                     empl.api_id = empl_id;
                     m_company.employee_list.Add(empl);
@@ -554,7 +554,7 @@ namespace solsaLia.Forms
         private void RefreshEmployeeListStopped(bool reload)
         {
             if(reload){
-                RefreshEmployeeTab2();
+                RefreshEmployeeTab();
             }
             syncPB.Image = pics.button_synchronize;
             this.Cursor = Cursors.Default;

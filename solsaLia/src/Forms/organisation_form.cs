@@ -56,13 +56,13 @@ namespace solsaLia.Forms
         }
 
         /// <summary>
-        /// Rebuilds the whole list. TotalStock collects only account values and feeds the "Without
-        /// Stock" row. TotalGold also adds stock, materials and shops for "Stock included".
+        /// Rebuilds the whole list. TotalWithoutStock collects only account values and feeds the
+        /// "Without Stock" row. TotalGold also adds stock, materials and shops for "Stock included".
         /// </summary>
         private void refreshScreen()
         {
             double TotalGold = 0;
-            double TotalStock = 0;
+            double TotalWithoutStock = 0;
 
             companyList.BeginUpdate();
             // Clearing first keeps a refresh from appending duplicate rows and groups.
@@ -102,7 +102,7 @@ namespace solsaLia.Forms
                 }
 
                 TotalGold += curGold;
-                TotalStock += curGold;
+                TotalWithoutStock += curGold;
 
                 // The empty cell keeps account rows aligned with the item-count column that stock,
                 // material and shop rows fill.
@@ -144,7 +144,7 @@ namespace solsaLia.Forms
                     }
 
                     TotalGold += curGold;
-                    TotalStock += curGold;
+                    TotalWithoutStock += curGold;
 
                     // The company's default account is shown in bold.
                     if (act.id == cmp.default_account)
@@ -199,21 +199,21 @@ namespace solsaLia.Forms
 
                 //shop
 
-                foreach (shop sph in cmp.shops)
+                foreach (shop shp in cmp.shops)
                 {
                     // Shop value and stock are looked up per currency, so each shop row uses its
                     // own currency rather than the default account's.
-                    double shpVal = mgr.getShopValue(cmp, sph.currency);
-                    double shpGold = mgr.currencyToGOLD(m_cl, sph.currency, shpVal);
-                    double shpStock = mgr.getShopStock(cmp, sph.currency);
+                    double shpVal = mgr.getShopValue(cmp, shp.currency);
+                    double shpGold = mgr.currencyToGOLD(m_cl, shp.currency, shpVal);
+                    double shpStock = mgr.getShopStock(cmp, shp.currency);
                     TotalGold += shpGold;
 
                     lvi = new ListViewItem();
                     lvi.Group = lvg;
-                    lvi.Text = "Shop " + sph.currency;
-                    lvi.ImageKey = sph.currency;
+                    lvi.Text = "Shop " + shp.currency;
+                    lvi.ImageKey = shp.currency;
                     lvi.SubItems.Add(eManager.eManager.formatDouble(shpStock) + " items");
-                    lvi.SubItems.Add(eManager.eManager.formatDouble(shpVal) + sph.currency);
+                    lvi.SubItems.Add(eManager.eManager.formatDouble(shpVal) + shp.currency);
                     lvi.SubItems.Add(eManager.eManager.formatDouble(shpGold) + "G");
 
                     companyList.Items.Add(lvi);
@@ -231,7 +231,7 @@ namespace solsaLia.Forms
             lvi.Group = lvg;
             lvi.SubItems.Add("");
             lvi.SubItems.Add("");
-            lvi.SubItems.Add(eManager.eManager.formatDouble(TotalStock) + "G");
+            lvi.SubItems.Add(eManager.eManager.formatDouble(TotalWithoutStock) + "G");
             companyList.Items.Add(lvi);
 
             lvi = new ListViewItem();
