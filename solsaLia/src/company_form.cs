@@ -585,7 +585,6 @@ namespace solsaLia
 
             if (Tools.InputBox("Add new account to company", "Base account value", ref value) == DialogResult.OK)
             {
-                CultureInfo ci = new CultureInfo("en-US");
                 // Commas become dots and the text is parsed as en-US, so "12,5" and "12.5" both
                 // give 12.5. Text with both separators, such as "1,234.5", becomes "1.234.5" and
                 // does not parse, and text that is not a number adds no account.
@@ -606,7 +605,6 @@ namespace solsaLia
             string salary = "";
             if (Tools.InputBox("Add new employee", "Name", "Salary", ref name, ref salary) == DialogResult.OK)
             {
-                CultureInfo ci = new CultureInfo("en-US");
                 // Same parsing as for a new account: "12,5" and "12.5" both read as 12.5.
                 salary = salary.Replace(",", ".");
                 double d = Tools.ParseDouble(salary);

@@ -186,20 +186,20 @@ namespace solsaLia
         {
             currencieslistView.Items.Clear();
 
-            eManager.eManager m_eManager;
+            eManager.eManager em;
             ListViewItem lvItem;
             currency_value cvValue;
 
             foreach (currency c in m_cl.currencies)
             {
                 // currency manager
-                m_eManager = new eManager.eManager();
+                em = new eManager.eManager();
 
                 lvItem = new ListViewItem();
 
                 lvItem.Text = c.short_name;
 
-                cvValue = m_eManager.getLastCurrencyValue(c);
+                cvValue = em.getLastCurrencyValue(c);
 
                 lvItem.SubItems.Add(cvValue.value.ToString());
                 lvItem.SubItems.Add(cvValue.date.ToString());
@@ -236,9 +236,9 @@ namespace solsaLia
 
             currency_list cl = (currency_list)o;
 
-            eManager.eManager m_eManager = new eManager.eManager();
+            eManager.eManager em = new eManager.eManager();
 
-            m_eManager.refreshCurrencies(ref cl, new eManager.eManager.updateCaller(refreshPG));
+            em.refreshCurrencies(ref cl, new eManager.eManager.updateCaller(refreshPG));
 
             this.Invoke(stopRefreshDelegate);
         }

@@ -120,14 +120,14 @@ namespace solsaLia
         /// </summary>
         private void RefreshGeneralTab()
         {
-            eManager.eManager m_eManager = new eManager.eManager();
+            eManager.eManager em = new eManager.eManager();
 
             // fill menu
             newAccountToolStripComboBox.Items.Clear();
 
             foreach (currency c in m_cl.currencies)
             {
-                account accountCurrency = m_eManager.getAccount(m_org, c.short_name);
+                account accountCurrency = em.getAccount(m_org, c.short_name);
 
                 if (accountCurrency == null)
                 {
@@ -159,16 +159,16 @@ namespace solsaLia
                 currencyValueY = 0.0;
                 goldValueY = 0.0;
 
-                currencyValue = m_eManager.getAccountValue(a);
+                currencyValue = em.getAccountValue(a);
                 // Yesterday's value gives the day-over-day change. For example, 120 today and 100
                 // yesterday show as "(20)".
-                currencyValueY = m_eManager.getAccountValue(a, DateTime.Today.AddDays(-1));
+                currencyValueY = em.getAccountValue(a, DateTime.Today.AddDays(-1));
 
                 // GLD accounts are already in gold and are not converted.
                 if (a.currency != "GLD")
                 {
-                    goldValue = m_eManager.currencyToGOLD(m_cl, a.currency, currencyValue);
-                    goldValueY = m_eManager.currencyToGOLD(m_cl, a.currency, currencyValueY);
+                    goldValue = em.currencyToGOLD(m_cl, a.currency, currencyValue);
+                    goldValueY = em.currencyToGOLD(m_cl, a.currency, currencyValueY);
                 }
                 else
                 {
@@ -204,9 +204,9 @@ namespace solsaLia
         /// </summary>
         public void InitGraph()
         {
-            eManager.eManager m_eManager = new eManager.eManager();
+            eManager.eManager em = new eManager.eManager();
 
-            List<ChartItem> dataValues = m_eManager.getOrganisationAccountChartValue(m_org, m_cl);
+            List<ChartItem> dataValues = em.getOrganisationAccountChartValue(m_org, m_cl);
 
             Series series = companyChart.Series[0];
 
@@ -239,14 +239,13 @@ namespace solsaLia
 
         private void newAccountToolStripComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            eManager.eManager m_eManager = new eManager.eManager();
+            eManager.eManager em = new eManager.eManager();
             
             string baseValue = "";
             string currencyValue = newAccountToolStripComboBox.Text;
 
             if (Tools.InputBox("Add new account to company", "Base account value", ref baseValue) == DialogResult.OK)
             {
-                CultureInfo culture = new CultureInfo("en-US");
                 baseValue = baseValue.Replace(",", ".");
                 // Text that is not a number adds no account.
                 double d = Tools.ParseDouble(baseValue);
@@ -254,7 +253,7 @@ namespace solsaLia
                     return;
 
                 // insert account
-                m_eManager.addAccount(m_org, currencyValue, d);
+                em.addAccount(m_org, currencyValue, d);
 
                 // Refreshing removes the new currency from the combo and adds its account tab.
                 RefreshAll();

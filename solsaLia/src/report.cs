@@ -149,8 +149,7 @@ namespace solsaLia
                 orgMainMark.SubItems.Add("");
                 orgMainMark.SubItems.Add(eManager.eManager.formatDouble(compdiff) + "G");
 
-                System.Windows.Forms.DataVisualization.Charting.DataPointCollection dpc = series_holding.Points;
-                dpc.AddXY(date_deb, compdiff);
+                series_holding.Points.AddXY(date_deb, compdiff);
 
                 foreach (company c in m_org.company_list)
                 {
@@ -190,15 +189,13 @@ namespace solsaLia
                     compMainMark.SubItems.Add("");
                     compMainMark.SubItems.Add(eManager.eManager.formatDouble(compdiff) + "G");
 
-                    System.Windows.Forms.DataVisualization.Charting.DataPointCollection dpcc = series.Points;
-                    dpcc.AddXY(date_deb, compdiff);
+                    series.Points.AddXY(date_deb, compdiff);
 
                 }
                 
                 glong.Header += "      (profit = " + eManager.eManager.formatDouble(totaldiff) + "G)";
 
-                System.Windows.Forms.DataVisualization.Charting.DataPointCollection series_total_dpc = series_total.Points;
-                series_total_dpc.AddXY(date_deb, totaldiff);
+                series_total.Points.AddXY(date_deb, totaldiff);
 
                 if (loop_type == "month")
                 {
@@ -288,13 +285,13 @@ namespace solsaLia
             {
                 DateTime dDate = DateTime.Today;
 
-                // dDateDeb holds the end of today and is passed as the period end. dDateFin is the
-                // loop limit, so 31 days are shown: today and the 30 days before it.
-                DateTime dDateDeb = dDate.AddDays(1).AddTicks(-1);
+                // The period ends with today, and the loop stops after the day 30 days back, so 31
+                // days are shown: today and the 30 days before it.
+                DateTime dDateFin = dDate.AddDays(1).AddTicks(-1);
 
-                DateTime dDateFin = dDate.AddDays(-30);
+                DateTime dDateDeb = dDate.AddDays(-30);
 
-                reportByDate(dDate, dDateDeb, dDateFin, "day");
+                reportByDate(dDate, dDateFin, dDateDeb, "day");
             }
         }
     }

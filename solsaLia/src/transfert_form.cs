@@ -220,19 +220,19 @@ namespace solsaLia
             DateTime now = DateTime.Now;
             // Here it is the reverse: "," becomes "." and en-US parsing follows, so "12,5" and
             // "12.5" both give 12.5.
-            string str = fromAmountTxt.Text.Replace(",", ".");
-            string str2 = toAmountTxt.Text.Replace(",", ".");
+            string fromText = fromAmountTxt.Text.Replace(",", ".");
+            string toText = toAmountTxt.Text.Replace(",", ".");
             System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
-            double num = System.Convert.ToDouble(str, provider);
-            double num2 = System.Convert.ToDouble(str2, provider);
-            account account = null;
+            double fromAmount = System.Convert.ToDouble(fromText, provider);
+            double toAmount = System.Convert.ToDouble(toText, provider);
+            account toAccount = null;
             if (this.m_company != null)
             {
-                account = manager.getAccount(this.m_company, this.accountListComboBox.Text);
+                toAccount = manager.getAccount(this.m_company, this.accountListComboBox.Text);
             }
             else
             {
-                account = manager.getAccount(this.m_org, this.accountListComboBox.Text);
+                toAccount = manager.getAccount(this.m_org, this.accountListComboBox.Text);
             }
             transaction item = new transaction();
             item.id = Guid.NewGuid().ToString();
@@ -240,16 +240,16 @@ namespace solsaLia
             item.Type = transaction_type.Transfert;
             // The source is debited the amount taken and the target credited the amount entered
             // for it, which may differ. Each side's info holds the other account's id.
-            item.Value = -num;
-            item.info = account.id;
+            item.Value = -fromAmount;
+            item.info = toAccount.id;
             this.m_account.transaction_list.Add(item);
             item = new transaction();
             item.id = Guid.NewGuid().ToString();
             item.Date = now;
             item.Type = transaction_type.Transfert;
-            item.Value = num2;
+            item.Value = toAmount;
             item.info = this.m_account.id;
-            account.transaction_list.Add(item);
+            toAccount.transaction_list.Add(item);
             base.Close();
         }
 
