@@ -225,7 +225,7 @@ namespace solsaLia.eObj
 		public transaction()
 		{
 			// Volume starts at 0 rather than null.
-			this.volumeField = ((System.Nullable<double>)(0D));
+			this.volumeField = 0D;
 		}
 		
 		public string id
@@ -852,9 +852,9 @@ namespace solsaLia.eObj
 		public employee()
 		{
 			this.salary_listField = new System.Collections.Generic.List<salary>();
-			this.fireableField = ((System.Nullable<bool>)(true));
-			this.lockedField = ((System.Nullable<bool>)(false));
-			this.deletedField = ((System.Nullable<bool>)(false));
+			this.fireableField = true;
+			this.lockedField = false;
+			this.deletedField = false;
 		}
 		
 		public System.Collections.Generic.List<salary> salary_list
